@@ -1,0 +1,9 @@
+using System;
+
+namespace MIVEVO
+{
+	public class ExceptionEventArgs : EventArgs 
+	{
+		public Exception aException;
+	}
+}
