@@ -173,7 +173,7 @@ namespace MIVEVO.ValidationRules {
         /// ancestor as sender. The chain must not loop back on itself, or this recurses without
         /// end.
         /// </summary>
-        public void FirePropertyChanged(string PropertyName) {
+        public void FirePropertyChanged([System.Runtime.CompilerServices.CallerMemberName] string PropertyName = "") {
             if (myPropertyChanged != null)
                 myPropertyChanged(this, new PropertyChangedEventArgs(PropertyName));
             if (myParent != null)
