@@ -4,7 +4,6 @@ using System.Threading;
 
 using MIVEVO;
 using MIVEVO.Interfaces;
-using MIVEVO.Utility;
 using MIVEVO.Network;
 using System.Net.NetworkInformation;
 
