@@ -192,7 +192,7 @@ namespace MIVEVO.Helper
             return path;
         }
 
-        public static string UserDocuments(string Filename)
+        public static string UserDocuments(string Filename = null)
         {
             string path = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Personal);
             path += string.Format("\\My {0}\\{1}", Manufacturer, ProductName);

@@ -5,12 +5,11 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using MIVEVO.Device;
 using MIVEVO;
-using BusinessLogic;
 namespace DeviceListLogic
 {
 internal class DeviceListController
 {
-public DeviceListController (MainStatus	     source)
+public DeviceListController (MIVEVO.GUI.Model.ApplicationModel	     source)
 {
 	// Logger
 	logger = MIVEVO.Logger.GUILogger;
@@ -30,7 +29,7 @@ public DeviceListController (MainStatus	     source)
 private OpenFileDialog importFileDialog;
 ///<summary>Holds the user selected export file.</summary>
 private SaveFileDialog exportFileDialog;
-private MainStatus statusSource;
+private MIVEVO.GUI.Model.ApplicationModel statusSource;
 private MIVEVO.Logger logger;
 public void InitializeImportExport ()
 {
@@ -123,7 +122,7 @@ private void Export (string filename, AbstractDeviceBindingList.ExportFormat for
 }
 #endregion Toolbar and Menu events
 ///<summary>Delegate from the main logic class, who holds all code for business logic.</summary>
-public MainStatus StatusSource
+public MIVEVO.GUI.Model.ApplicationModel StatusSource
 {
 	get { return statusSource; }
 }
@@ -258,8 +257,8 @@ private void OnStartBrowser ()
 }
 private void OnAddManually ()
 {
-	Dialogs.AddDeviceForm addForm = 
-		new Dialogs.AddDeviceForm();
+	MIVEVO.GUI.Dialogs.AddDeviceForm addForm = 
+		new MIVEVO.GUI.Dialogs.AddDeviceForm();
 	// The dialog reopens after a duplicate or a failed Add. It closes only on Cancel or after one
 	// device has been added.
 	while (true)

@@ -6,9 +6,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using BSE.Windows.Forms;
 using MIVEVO.Device;
-using MIVEVO.GUI.DeviceManager.Views.GeneralComponents.DeviceInfoView;
-using EPPKPJPFJPFNELIBFJJCNIKICEPGCDHKLKHI;
-using PLJODJIGNPKDEGCCBPCGHJHIJEBJKCJIBBKH;
 namespace FEKHHCAKIEOMIDKJHHHNGPNFGKIDKLMMDHIG
 {
 	/// <summary>
@@ -17,7 +14,7 @@ namespace FEKHHCAKIEOMIDKJHHHNGPNFGKIDKLMMDHIG
 	/// </summary>
 	internal class DeviceInfoView : UserControl
 	{
-		private ADFLEPHGPKHEPDCOGBJOJLMNJADNHPLHDMAN statusSource;
+		private MIVEVO.GUI.Model.ApplicationModel statusSource;
 
 		private IContainer components;
 
@@ -34,7 +31,7 @@ namespace FEKHHCAKIEOMIDKJHHHNGPNFGKIDKLMMDHIG
 			InitializeComponent();
 		}
 
-		public ADFLEPHGPKHEPDCOGBJOJLMNJADNHPLHDMAN StatusSource
+		public MIVEVO.GUI.Model.ApplicationModel StatusSource
 		{
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			get

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
@@ -10,7 +11,7 @@ namespace GBJKHPHLELMFMJLDFAFNKIGDNFEFCFMGGAIG
     partial class KOLBKLNGEEOBEIFKCNCPCBBHBDKABCNIFGCC
     {
         private MIVEVO.Logger myLogger = null;
-        private EPPKPJPFJPFNELIBFJJCNIKICEPGCDHKLKHI.ADFLEPHGPKHEPDCOGBJOJLMNJADNHPLHDMAN myModel;
+        private MIVEVO.GUI.Model.ApplicationModel myModel;
         private Amib.Threading.SmartThreadPool _oSmartThreadPool = null;
 
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -59,7 +60,7 @@ namespace GBJKHPHLELMFMJLDFAFNKIGDNFEFCFMGGAIG
                 return;
             }
 
-            GBJKHPHLELMFMJLDFAFNKIGDNFEFCFMGGAIG.JEDOHLHFKGGFGPDLCBAKNPOJGHJIPLACBLLB firmwareUpdater = new GBJKHPHLELMFMJLDFAFNKIGDNFEFCFMGGAIG.JEDOHLHFKGGFGPDLCBAKNPOJGHJIPLACBLLB(myModel);
+            MIVEVO.GUI.FirmwareUpload firmwareUpdater = new MIVEVO.GUI.FirmwareUpload(Application.OpenForms.OfType<MIVEVO.GUI.MainForm>().First());
             firmwareUpdater.ShowDialog();
 
             // this call is blocking because it's intentional
@@ -161,7 +162,7 @@ namespace GBJKHPHLELMFMJLDFAFNKIGDNFEFCFMGGAIG
         /// the pooled device operations.
         /// </summary>
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public KOLBKLNGEEOBEIFKCNCPCBBHBDKABCNIFGCC(EPPKPJPFJPFNELIBFJJCNIKICEPGCDHKLKHI.ADFLEPHGPKHEPDCOGBJOJLMNJADNHPLHDMAN model_)
+        public KOLBKLNGEEOBEIFKCNCPCBBHBDKABCNIFGCC(MIVEVO.GUI.Model.ApplicationModel model_)
         {
             myLogger = MIVEVO.Logger.GUILogger;
 
@@ -181,7 +182,7 @@ namespace GBJKHPHLELMFMJLDFAFNKIGDNFEFCFMGGAIG
             _oSmartThreadPool.MaxThreads = (int)MIVEVO.GUI.Properties.Settings.Default.ThreadCountAsyncTasks;
         }
 
-        public EPPKPJPFJPFNELIBFJJCNIKICEPGCDHKLKHI.ADFLEPHGPKHEPDCOGBJOJLMNJADNHPLHDMAN StatusSource
+        public MIVEVO.GUI.Model.ApplicationModel StatusSource
         {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get { return myModel; }

@@ -19,12 +19,12 @@ namespace GBJKHPHLELMFMJLDFAFNKIGDNFEFCFMGGAIG
     internal class ViewStateController
 	{
 		
-		EPPKPJPFJPFNELIBFJJCNIKICEPGCDHKLKHI.ADFLEPHGPKHEPDCOGBJOJLMNJADNHPLHDMAN viewState ;
+		MIVEVO.GUI.Model.ApplicationModel viewState ;
 		MIVEVO.Logger guiLogger;
         MIVEVO.Logger logger;
 
 		[MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-		public ViewStateController( EPPKPJPFJPFNELIBFJJCNIKICEPGCDHKLKHI.ADFLEPHGPKHEPDCOGBJOJLMNJADNHPLHDMAN state )
+		public ViewStateController( MIVEVO.GUI.Model.ApplicationModel state )
             {
                     guiLogger = MIVEVO.Logger.GUILogger;
                     logger = MIVEVO.Logger.GetCurrentClassLogger();
@@ -55,7 +55,7 @@ namespace GBJKHPHLELMFMJLDFAFNKIGDNFEFCFMGGAIG
                     }
             }
 
-        public EPPKPJPFJPFNELIBFJJCNIKICEPGCDHKLKHI.ADFLEPHGPKHEPDCOGBJOJLMNJADNHPLHDMAN ViewState
+        public MIVEVO.GUI.Model.ApplicationModel ViewState
         {
             [MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             get

@@ -20,8 +20,8 @@ namespace MIVEVO.GUI
 	{
 		#region Attribute
 
-		DeviceList statusSource;
-		AuthorityConfig authorityConfig;
+		MIVEVO.GUI.Model.ApplicationModel statusSource;
+		License authorityConfig;
 
 		List<ICommonConfigView> commonConfigViews;
 		List<IConfigView> configViews;
@@ -44,10 +44,10 @@ namespace MIVEVO.GUI
 
 			InitializeComponent();
 
-			authorityConfig = AuthorityConfig.GetInstance();
+			authorityConfig = License.Instance();
 		}
 
-		public DeviceList StatusSource
+		public MIVEVO.GUI.Model.ApplicationModel StatusSource
 		{
 			get { return statusSource; }
 			set {

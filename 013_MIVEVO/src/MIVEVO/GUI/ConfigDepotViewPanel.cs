@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using MIVEVO.Interfaces;
 using MIVEVO.Config;
-using MIVEVO.GUI.Configuration;
 using MIVEVO.Controls;
 
 namespace MIVEVO.GUI
@@ -18,7 +17,7 @@ namespace MIVEVO.GUI
         /// <summary>
         ///  Aktuelles Status-Source
         /// </summary>
-        private Device.StatusSource _statusSource;
+        private MIVEVO.GUI.Model.ApplicationModel _statusSource;
         /// <summary>
         ///  Logging
         /// </summary>
@@ -54,7 +53,7 @@ namespace MIVEVO.GUI
         /// <summary>
         /// Setzt das zu bearbeitende StatusSource Element
         /// </summary>
-        public Device.StatusSource StatusSource
+        public MIVEVO.GUI.Model.ApplicationModel StatusSource
         {
             set
             {

@@ -8,7 +8,6 @@ using System.Windows.Forms;
 using MIVEVO.Controls;
 using MIVEVO.Controls.DGV;
 using MIVEVO.Device;
-using MIVEVO.GUI.Configuration;
 using MIVEVO.GUI.Properties;
 using Csla;
 using NLog;

@@ -31,16 +31,16 @@ namespace MIVEVO.GUI {
         //SmartThreadPool
         SmartThreadPool smartThreadPool = new SmartThreadPool(60000, 10);
 
-        ApplicationStatus statusSource;
+        MIVEVO.GUI.Model.ApplicationModel statusSource;
 
         //gui to device interface
-        public ApplicationStatus StatusSource {
+        public MIVEVO.GUI.Model.ApplicationModel StatusSource {
             get {
                 return statusSource;
             }
         }
 
-        public FormMain(ApplicationStatus StatusSource) {
+        public FormMain(MIVEVO.GUI.Model.ApplicationModel StatusSource) {
             statusSource = StatusSource;
             statusSource.PropertyChanged += new PropertyChangedEventHandler(DeviceListPropertyChanged);
             statusSource.DeviceList.ListChanged += new ListChangedEventHandler(DeviceListChanged);
@@ -53,7 +53,7 @@ namespace MIVEVO.GUI {
                 // as the interface itself or an abstract class, is reported and the search goes
                 // on.
                 foreach (Type i in t.GetTypes()) {
-                    if (typeof(IDevicePlugIn).IsAssignableFrom(i)) {
+                    if (typeof(IDevicePlugIn).IsAssignableFrom(i) && i.Name == p.Name) {
                         p.Type = i;
                         IDevicePlugIn z = null;
                         try {

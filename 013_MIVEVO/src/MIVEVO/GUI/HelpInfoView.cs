@@ -59,8 +59,8 @@ namespace MIVEVO.GUI
             OnHelp();
         }
 
-        private Libraries.StatusSource statusSource;
-        public global::MIVEVO.Libraries.StatusSource StatusSource
+        private MIVEVO.GUI.Model.ApplicationModel statusSource;
+        public MIVEVO.GUI.Model.ApplicationModel StatusSource
         {
             get
             {

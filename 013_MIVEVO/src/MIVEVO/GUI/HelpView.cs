@@ -3,7 +3,6 @@ using System.Drawing;
 using MIVEVO.Controls;
 using System.ComponentModel;
 
-using MIVEVO.Libraries;
 
 namespace MIVEVO.GUI
 {
@@ -50,8 +49,8 @@ namespace MIVEVO.GUI
 
         }
 
-        private Libraries.StatusSource statusSource;
-        public global::MIVEVO.Libraries.StatusSource StatusSource
+        private MIVEVO.GUI.Model.ApplicationModel statusSource;
+        public MIVEVO.GUI.Model.ApplicationModel StatusSource
         {
             get
             {

@@ -12,22 +12,24 @@ namespace MIVEVO.GUI
 		BSE.Windows.Forms.Panel RightPanel;
 		BSE.Windows.Forms.Splitter LeftSplitter;
 		BSE.Windows.Forms.Splitter RightSplitter;
-		Views.DeviceGridView MainGridView;
+		Forms.AbstractDeviceGridView MainGridView;
 		BSE.Windows.Forms.Panel WorkArea;
-		Views.TaskView TaskView;
-		StatusBar.StatusView StatusView;
+		MIVEVO.GUI.TaskView TaskView;
+		Status.StatusView StatusView;
 		Views.ToolbarView ToolbarView;
-		Info.InfoView InfoView;
+		Controls.InfoView InfoView;
 		BSE.Windows.Forms.Panel MessagePanel;
 		BSE.Windows.Forms.Panel DeviceListPanel;
 		BSE.Windows.Forms.Splitter WorkAreaSplitter;
-		Views.EventInfoView eventInfoView1;
+		Logging.EventInfoView eventInfoView1;
 		System.Windows.Forms.Timer startupTimer;
 
-		public ApplicationStatus AppStatus;
+		public MIVEVO.GUI.Model.ApplicationModel AppStatus;
+		public MIVEVO.GUI.Model.ApplicationModel Updater => AppStatus;
+		public MIVEVO.Device.AbstractDeviceBindingList DeviceList => AppStatus.DeviceList;
 		ControllerSet controllers;
-		Help.HelpForm helpForm;
-		Views.TrayIconView trayIconView;
+		HelpView helpForm;
+		NotifyAreaController trayIconView;
 		MIVEVO.Logger logger;
 		Dialogs.DialogHost dialogHost;
 
@@ -53,17 +55,17 @@ namespace MIVEVO.GUI
 			WorkArea = new BSE.Windows.Forms.Panel();
 			WorkAreaSplitter = new BSE.Windows.Forms.Splitter();
 			DeviceListPanel = new BSE.Windows.Forms.Panel();
-			MainGridView = new Views.DeviceGridView();
+			MainGridView = new Forms.AbstractDeviceGridView();
 			MessagePanel = new BSE.Windows.Forms.Panel();
-			eventInfoView1 = new Views.EventInfoView();
+			eventInfoView1 = new Logging.EventInfoView();
 			LeftSplitter = new BSE.Windows.Forms.Splitter();
 			RightSplitter = new BSE.Windows.Forms.Splitter();
 			LeftPanel = new BSE.Windows.Forms.Panel();
-			TaskView = new Views.TaskView();
+			TaskView = new MIVEVO.GUI.TaskView();
 			RightPanel = new BSE.Windows.Forms.Panel();
-			InfoView = new Info.InfoView();
+			InfoView = new Controls.InfoView();
 			ButtomPanel = new BSE.Windows.Forms.Panel();
-			StatusView = new StatusBar.StatusView();
+			StatusView = new Status.StatusView();
 			TopPanel = new BSE.Windows.Forms.Panel();
 			ToolbarView = new Views.ToolbarView();
 			((System.Windows.Forms.Control)(WorkArea)).SuspendLayout();
@@ -306,7 +308,7 @@ namespace MIVEVO.GUI
 		public MainForm()
 		{
 			Startup.Bootstrapper.Initialize();
-			AppStatus = new ApplicationStatus();
+			AppStatus = new MIVEVO.GUI.Model.ApplicationModel();
 			controllers = new ControllerSet();
 			dialogHost = new Dialogs.DialogHost();
 			toolStripRenderer = new BSE.Windows.Forms.Office2007Renderer();
@@ -337,7 +339,7 @@ namespace MIVEVO.GUI
 			// InitializeApplication shows it again.
 			Dialogs.SplashScreen.HideSplash();
 
-			Licensing.LicenseManager p = Licensing.LicenseManager.GetCurrent();
+			License p = License.Instance();
 			// Checked again after the dialog; if still not valid, the timer is never enabled and
 			// the form stays hidden.
 			if (!p.Valid)
@@ -429,8 +431,8 @@ namespace MIVEVO.GUI
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		void InitializeViews()
 		{
-			helpForm = new Help.HelpForm();
-			trayIconView = new Views.TrayIconView(this);
+			helpForm = new HelpView();
+			trayIconView = new NotifyAreaController(this);
 
 			StatusView.StatusSource = AppStatus;
 			TaskView.StatusSource = AppStatus;
@@ -447,14 +449,16 @@ namespace MIVEVO.GUI
 		{
 			// controllers is a struct field, so these assignments change the stored value
 			// directly.
-			controllers.DeviceListController = new Controllers.DeviceListController(AppStatus);
-			controllers.DeviceController = new Controllers.DeviceController(AppStatus);
+			controllers.DeviceListController = new DeviceListLogic.DeviceListController(AppStatus);
+			controllers.DeviceController = new GBJKHPHLELMFMJLDFAFNKIGDNFEFCFMGGAIG.KOLBKLNGEEOBEIFKCNCPCBBHBDKABCNIFGCC(AppStatus);
 			controllers.FirmwareController = new Controllers.FirmwareController(AppStatus);
-			controllers.SnmpController = new Snmp.SnmpController(AppStatus);
-			controllers.ConfigController = new Controllers.ConfigController(AppStatus);
+			controllers.SnmpController = new SNMP.EvSNMP(AppStatus);
+			controllers.StatusProvider = new SNMP.StatusProvider(AppStatus);
+			controllers.ConfigController = new GBJKHPHLELMFMJLDFAFNKIGDNFEFCFMGGAIG.ViewStateController(AppStatus);
 			controllers.FilterController = new Controllers.FilterController(AppStatus);
 			controllers.HelpController = new Controllers.HelpController(AppStatus);
-			controllers.ApplicationController = new Controllers.ApplicationController(AppStatus);
+			controllers.ApplicationController = new Main.MainView(AppStatus);
+			controllers.PlugInScheduler = new FormMain(AppStatus);
 		}
 
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -593,7 +597,7 @@ namespace MIVEVO.GUI
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		void ShowLicenseDialog()
 		{
-			Dialogs.LicenseDialog v = new Dialogs.LicenseDialog();
+			dradaTia.enNetConfigurator.GUI.LicenseDialog v = new dradaTia.enNetConfigurator.GUI.LicenseDialog();
 			// Cancel closes the form only while the licence is still not valid; otherwise the
 			// device limit is passed on.
 			if (v.ShowDialog() == System.Windows.Forms.DialogResult.Cancel)
@@ -627,7 +631,7 @@ namespace MIVEVO.GUI
 					break;
 
 				case "ApplicationOptionSettings":
-					Dialogs.OptionsDialog p = new Dialogs.OptionsDialog();
+					BelbeTro_GUI.SettingsDialog p = new BelbeTro_GUI.SettingsDialog();
 					p.ShowDialog(this);
 					break;
 
@@ -652,14 +656,16 @@ namespace MIVEVO.GUI
 
 		struct ControllerSet
 		{
-			public Controllers.DeviceListController DeviceListController;
-			public Snmp.SnmpController SnmpController;
-			public Controllers.ConfigController ConfigController;
+			public DeviceListLogic.DeviceListController DeviceListController;
+			public SNMP.EvSNMP SnmpController;
+			public SNMP.StatusProvider StatusProvider;
+			public GBJKHPHLELMFMJLDFAFNKIGDNFEFCFMGGAIG.ViewStateController ConfigController;
 			public Controllers.FirmwareController FirmwareController;
-			public Controllers.DeviceController DeviceController;
+			public GBJKHPHLELMFMJLDFAFNKIGDNFEFCFMGGAIG.KOLBKLNGEEOBEIFKCNCPCBBHBDKABCNIFGCC DeviceController;
 			public Controllers.HelpController HelpController;
 			public Controllers.FilterController FilterController;
-			public Controllers.ApplicationController ApplicationController;
+			public Main.MainView ApplicationController;
+			public FormMain PlugInScheduler;
 		}
 	}
 }

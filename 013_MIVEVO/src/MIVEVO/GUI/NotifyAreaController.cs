@@ -118,7 +118,7 @@ namespace MIVEVO.GUI
             
         }
 
-        MIVEVO.Status.ApplicationStatus statusSource;
+        MIVEVO.GUI.Model.ApplicationModel statusSource;
         [MethodImpl(MethodImplOptions.NoInlining)]
         void StatusSource_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
@@ -132,7 +132,7 @@ namespace MIVEVO.GUI
             }
         }
 
-        public MIVEVO.Status.ApplicationStatus StatusSource 
+        public MIVEVO.GUI.Model.ApplicationModel StatusSource 
         {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return this.statusSource; }

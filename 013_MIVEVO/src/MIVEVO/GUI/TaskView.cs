@@ -10,6 +10,7 @@ using MIVEVO.Controls;
 using MIVEVO.ValidationRules;
 using MIVEVO.Device;
 using MIVEVO.Firmware;
+using MIVEVO.GUI.Views;
 
 using Button = System.Windows.Forms.Button;
 
@@ -26,9 +27,9 @@ namespace MIVEVO.GUI {
     /// The rights object is kept in a field because it serves as the data source of the Save
     /// button's Enabled binding.
     /// </summary>
-    Security.UserRights
+    MIVEVO.GUI.License
       userRights;
-    private Status.ApplicationStatus
+    private MIVEVO.GUI.Model.ApplicationModel
       statusSource;
     private System.ComponentModel.IContainer components;
     private BSE.Windows.Forms.XPanderPanelList TaskPanelList;
@@ -48,7 +49,7 @@ namespace MIVEVO.GUI {
     private FirmwareDepotView FirmwareDepotView;
     private MIVEVO.Controls.GlassButton StartHereExit;
     private BSE.Windows.Forms.XPanderPanel ConfigDepotPanel;
-    private ConfigDepotView ConfigDepotView;
+    private ConfigDepotViewPanel ConfigDepotView;
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.
       MethodImplOptions.NoInlining)]
@@ -59,8 +60,8 @@ namespace MIVEVO.GUI {
       InitializeComponent();
 
       userRights=
-        Security.UserRights.
-        GetCurrent();
+        MIVEVO.GUI.License.
+        Instance();
       // The binding must come after InitializeComponent, because StartHereSave is only created
       // there. It keeps the Save button's Enabled state in step with SaveAllowed;
       // StartHereSaveClick itself does not check rights.
@@ -69,7 +70,7 @@ namespace MIVEVO.GUI {
         "SaveAllowed");
     }
 
-    public Status.ApplicationStatus
+    public MIVEVO.GUI.Model.ApplicationModel
         StatusSource {
       [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.
         MethodImplOptions.NoInlining)]
@@ -236,7 +237,7 @@ namespace MIVEVO.GUI {
       this.UserFilterView=
         new UserFilterView();
       this.ConfigDepotView=
-        new ConfigDepotView();
+        new ConfigDepotViewPanel();
       this.FirmwareDepotView=
         new FirmwareDepotView();
       this.TaskPanelList.SuspendLayout();

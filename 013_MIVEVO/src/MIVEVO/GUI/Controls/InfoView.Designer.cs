@@ -28,17 +28,17 @@ namespace MIVEVO.GUI.Controls {
         {
             this.infoPanelList = new BSE.Windows.Forms.XPanderPanelList();
             this.deviceDetailPanel = new BSE.Windows.Forms.XPanderPanel();
-            this.deviceInfoView = new MIVEVO.GUI.Controls.DeviceInfoView();
+            this.deviceInfoView = new global::FEKHHCAKIEOMIDKJHHHNGPNFGKIDKLMMDHIG.DeviceInfoView();
             this.commonParameterPanel = new BSE.Windows.Forms.XPanderPanel();
-            this.commonParameterView = new MIVEVO.GUI.Controls.CommonParameterView();
+            this.commonParameterView = new global::MIVEVO.GUI.CommonParameterView();
             this.NetzwerkPanel = new BSE.Windows.Forms.XPanderPanel();
-            this.networkInfoView = new MIVEVO.GUI.Controls.NetworkInfoView();
+            this.networkInfoView = new global::FEKHHCAKIEOMIDKJHHHNGPNFGKIDKLMMDHIG.DHHBPHFPBKPMCMCEGBCDEGLDGKMFODIGDLII();
             this.NewsPanel = new BSE.Windows.Forms.XPanderPanel();
-            this.newsInfoView = new MIVEVO.GUI.Controls.NewsInfoView();
+            this.newsInfoView = new global::MIVEVO.GUI.HelpInfoView();
             this.docPanel = new BSE.Windows.Forms.XPanderPanel();
-            this.docuInfoView = new MIVEVO.GUI.Controls.DocuInfoView();
+            this.docuInfoView = new global::MIVEVO.GUI.HelpInfo.HelpInfoView();
             this.videoPanel = new BSE.Windows.Forms.XPanderPanel();
-            this.videoInfoView = new MIVEVO.GUI.Controls.VideoInfoView();
+            this.videoInfoView = new global::MIVEVO.GUI.HelpInfo.HelpInfoView();
             this.infoPanelList.SuspendLayout();
             this.deviceDetailPanel.SuspendLayout();
             this.commonParameterPanel.SuspendLayout();
@@ -236,16 +236,16 @@ namespace MIVEVO.GUI.Controls {
 
         private BSE.Windows.Forms.XPanderPanelList infoPanelList;
         private BSE.Windows.Forms.XPanderPanel deviceDetailPanel;
-        private global::MIVEVO.GUI.Controls.DeviceInfoView deviceInfoView;
+        private global::FEKHHCAKIEOMIDKJHHHNGPNFGKIDKLMMDHIG.DeviceInfoView deviceInfoView;
         private BSE.Windows.Forms.XPanderPanel docPanel;
-        private global::MIVEVO.GUI.Controls.DocuInfoView docuInfoView;
+        private global::MIVEVO.GUI.HelpInfo.HelpInfoView docuInfoView;
         private BSE.Windows.Forms.XPanderPanel videoPanel;
-        private global::MIVEVO.GUI.Controls.VideoInfoView videoInfoView;
+        private global::MIVEVO.GUI.HelpInfo.HelpInfoView videoInfoView;
         private BSE.Windows.Forms.XPanderPanel NetzwerkPanel;
-        private global::MIVEVO.GUI.Controls.NetworkInfoView networkInfoView;
+        private global::FEKHHCAKIEOMIDKJHHHNGPNFGKIDKLMMDHIG.DHHBPHFPBKPMCMCEGBCDEGLDGKMFODIGDLII networkInfoView;
         private BSE.Windows.Forms.XPanderPanel commonParameterPanel;
-        private global::MIVEVO.GUI.Controls.CommonParameterView commonParameterView;
+        private global::MIVEVO.GUI.CommonParameterView commonParameterView;
         private BSE.Windows.Forms.XPanderPanel NewsPanel;
-        private global::MIVEVO.GUI.Controls.NewsInfoView newsInfoView;
+        private global::MIVEVO.GUI.HelpInfoView newsInfoView;
     }
 }

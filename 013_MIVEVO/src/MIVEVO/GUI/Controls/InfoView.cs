@@ -12,7 +12,7 @@ namespace MIVEVO.GUI.Controls {
     /// </summary>
     internal partial class InfoView : UserControl {
         // The status source
-        private IStatusProvider statusSource; // hier muss kein INotify hin, da die änderungen von der source nicht an die instanzen dieser klasse kopiert werden müssen!!!
+        private MIVEVO.GUI.Model.ApplicationModel statusSource; // hier muss kein INotify hin, da die änderungen von der source nicht an die instanzen dieser klasse kopiert werden müssen!!!
         // Is the initial expand state set?
         private bool isInitExpandSet;
 
@@ -27,7 +27,7 @@ namespace MIVEVO.GUI.Controls {
         /// <summary>
         ///     Gets or sets the element which provides the values to be displayed.
         /// </summary>
-        public IStatusProvider StatusSource {
+        public MIVEVO.GUI.Model.ApplicationModel StatusSource {
             get {
                 return this.statusSource;
             }

@@ -335,13 +335,13 @@ namespace MIVEVO.GUI.Discovery
             this.ResumeLayout(false);
         }
 
-        private DeviceStatusSource statusSource;
+        private MIVEVO.GUI.Model.ApplicationModel statusSource;
         private MIVEVO.Interfaces.IFinder finder;
         private System.Collections.Generic.List<ulong> foundDeviceIds;
         private MIVEVO.Logger logger;
         private string lastInfoText;
 
-        public Discover(DeviceStatusSource source)
+        public Discover(MIVEVO.GUI.Model.ApplicationModel source)
         {
             this.foundDeviceIds = new System.Collections.Generic.List<ulong>();
             this.logger = MIVEVO.Logger.GUILogger;
@@ -371,7 +371,7 @@ namespace MIVEVO.GUI.Discovery
             }
         }
 
-        public DeviceStatusSource StatusSource
+        public MIVEVO.GUI.Model.ApplicationModel StatusSource
         {
             get
             {

@@ -19,7 +19,7 @@ namespace MIVEVO.GUI.Forms
     {
         private MIVEVO.Logger logger = MIVEVO.Logger.GUILogger;
         private Csla.ObjectListView objectListView;
-        private GuiStatus statusSource;
+        private MIVEVO.GUI.Model.ApplicationModel statusSource;
         private PageSettings pageSettings = new PageSettings();
         private PrinterSettings printerSettings = new PrinterSettings();
         private bool selectionChangePending;
@@ -40,7 +40,7 @@ namespace MIVEVO.GUI.Forms
             this.toolTip.Active = Properties.Settings.Default.ToolTips;
         }
 
-        public GuiStatus StatusSource
+        public MIVEVO.GUI.Model.ApplicationModel StatusSource
         {
             get
             {
@@ -59,7 +59,7 @@ namespace MIVEVO.GUI.Forms
                 this.statusSource.UserFiterSettingsBindingListBindingSource.CurrentItemChanged += new EventHandler(UserFilterSettings_CurrentItemChanged);
                 // This lets the status source ask the view to write the current grid layout into a
                 // setting.
-                this.statusSource.StoreUserFilterLayout = new Action<UserFilterSetting>(StoreUserFilterLayout);
+                this.statusSource.BackupFilterAction = new Action<UserFilterSetting>(StoreUserFilterLayout);
 
                 // The cell loops below run after binding, because the template and column manager
                 // cells are created for the bound columns.
@@ -110,7 +110,7 @@ namespace MIVEVO.GUI.Forms
                 return;
             }
 
-            var rights = MIVEVO.GUI.Security.UserRights.GetCurrent();
+            var rights = MIVEVO.GUI.License.Instance();
             // This flag describes the whole current selection, not only the row that was clicked.
             bool connectable = this.statusSource.DeviceList.Selection.Info.isConnectable;
 
@@ -160,7 +160,7 @@ namespace MIVEVO.GUI.Forms
                 {
                     this.MenuItemBrowser.Enabled = false;
                 }
-                this.MenuItemLogFiles.Enabled = MIVEVO.GUI.Logging.DeviceLogFiles.HasLogFiles(device);
+                this.MenuItemLogFiles.Enabled = MIVEVO.GUI.SNMP.StatusProvider.HasLogFolder(device);
                 // ClientPointToGrid turns the cell-relative mouse position into grid coordinates,
                 // because Show places the menu relative to myGridView.
                 this.SelectOneMenuStrip.Show(this.myGridView, (sender as Xceed.Grid.Cell).ClientPointToGrid(new Point(e.X, e.Y)));

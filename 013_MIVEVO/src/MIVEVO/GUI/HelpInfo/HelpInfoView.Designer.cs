@@ -8,7 +8,7 @@ namespace MIVEVO.GUI.HelpInfo {
 #region Logik für  HelpInfoView
 internal class HelpInfoView : System.Windows.Forms.UserControl {
 
-    private MIVEVO.GUI.Model.StatusModel statusSource;
+    private MIVEVO.GUI.Model.ApplicationModel statusSource;
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.WebBrowser webBrowser;
 
@@ -17,7 +17,7 @@ internal class HelpInfoView : System.Windows.Forms.UserControl {
         LoadHelpPage();
     }
 
-    public MIVEVO.GUI.Model.StatusModel StatusSource {
+    public MIVEVO.GUI.Model.ApplicationModel StatusSource {
         get {return statusSource;}
         set {
             statusSource = value;

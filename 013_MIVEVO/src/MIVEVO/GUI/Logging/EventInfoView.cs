@@ -7,9 +7,7 @@ using Csla;
 
 using MIVEVO;
 using MIVEVO.Helper;
-using MIVEVO.Helper.Config;
 using MIVEVO.GUI;
-using MIVEVO.Helper.Security;
 using MIVEVO.GUI.Dialogs;
 
 namespace MIVEVO.GUI.Logging

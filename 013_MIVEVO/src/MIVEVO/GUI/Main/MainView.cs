@@ -9,17 +9,17 @@ namespace MIVEVO.GUI.Main {
         private MIVEVO.DownloadManager downloadManager;
 
         private Timer updateTimer;
-        private MIVEVO.GUI.Model.StatusModel statusSource;
+        private MIVEVO.GUI.Model.ApplicationModel statusSource;
 
-        public MIVEVO.GUI.Model.StatusModel StatusSource {
+        public MIVEVO.GUI.Model.ApplicationModel StatusSource {
             get { return statusSource; }
         }
 
-        public MainView(MIVEVO.GUI.Model.StatusModel e) {
+        public MainView(MIVEVO.GUI.Model.ApplicationModel e) {
             downloadManager = new MIVEVO.DownloadManager();
             updateTimer = new Timer();
             statusSource = e;
-            statusSource.UpdateInfoFile = new UpdateInfoFile();
+            statusSource.UpdateInfoFile = new MIVEVO.GUI.BusinessTasks.UpdateInfoFile();
             downloadManager.onComplete += DownloadManager_Complete;
             downloadManager.onProgress += DownloadManager_Progress;
             updateTimer.Tick += UpdateTimer_Tick;
@@ -57,7 +57,7 @@ namespace MIVEVO.GUI.Main {
 
         private void CheckForNewVersion() {
             try {
-                statusSource.UpdateInfoFile.Reload();
+                statusSource.UpdateInfoFile.Check();
             } catch (Exception e) {
                 Log.ErrorException("Fehler beim Prüfen auf updates", e);
                 // A failed reload is logged and skips the newer-version message.

@@ -323,12 +323,12 @@ namespace MIVEVO.GUI.Model
                     OnPropertyChanged( "CheckForNewMSI" );
             }
         }
-        UpdateInfo updateInfoFile;
+        MIVEVO.GUI.BusinessTasks.UpdateInfoFile updateInfoFile;
         /// <summary>
         /// Setting this raises no notification. Listeners must read it themselves, for example
         /// after UpdateShowDialog fires.
         /// </summary>
-        public UpdateInfo UpdateInfoFile
+        public MIVEVO.GUI.BusinessTasks.UpdateInfoFile UpdateInfoFile
         {
             get
             {

@@ -10,11 +10,11 @@ namespace MIVEVO.GUI.SNMP
 		Lextm.SharpSnmpLib.Messaging.Listener _listener;
 		Lextm.SharpSnmpLib.Messaging.DefaultListenerAdapter _adapter;
 
-		Model.MainModel _source;
+		MIVEVO.GUI.Model.ApplicationModel _source;
 		MIVEVO.Logger _logger;
 
 		///<exclude />
-		public EvSNMP(Model.MainModel e)
+		public EvSNMP(MIVEVO.GUI.Model.ApplicationModel e)
 		{
 			_logger = MIVEVO.Logger.GUILogger;
 			this._source = e;

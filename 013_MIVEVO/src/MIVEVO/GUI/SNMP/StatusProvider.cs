@@ -9,11 +9,11 @@ namespace MIVEVO.GUI.SNMP
 	/// <exclude />
 	class StatusProvider
 	{
-		Model.MainModel _statusSource;
-		public Model.MainModel StatusSource { get { return _statusSource; } }
+		MIVEVO.GUI.Model.ApplicationModel _statusSource;
+		public MIVEVO.GUI.Model.ApplicationModel StatusSource { get { return _statusSource; } }
 
 		///<exclude />
-		public StatusProvider(Model.MainModel e)
+		public StatusProvider(MIVEVO.GUI.Model.ApplicationModel e)
 		{
 			_statusSource = e;			
 

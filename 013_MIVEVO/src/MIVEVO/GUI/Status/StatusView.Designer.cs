@@ -6,7 +6,7 @@ namespace MIVEVO.GUI.Status {
 #region Logik für  StatusView
 internal class StatusView : System.Windows.Forms.UserControl {
 
-    private MIVEVO.GUI.Model.StatusModel statusSource;
+    private MIVEVO.GUI.Model.ApplicationModel statusSource;
     private System.ComponentModel.IContainer components;
     private System.Windows.Forms.StatusStrip statusStrip;
     private System.Windows.Forms.ToolStripStatusLabel statusMainLabel;
@@ -16,7 +16,7 @@ internal class StatusView : System.Windows.Forms.UserControl {
         InitializeComponent();
     }
 
-    public MIVEVO.GUI.Model.StatusModel StatusSource {
+    public MIVEVO.GUI.Model.ApplicationModel StatusSource {
         get { return statusSource; }
         set {
             statusSource = value;

@@ -21,7 +21,7 @@ namespace MIVEVO.GUI.Views {
     /// </summary>
     internal class FirmwareDepotView : UserControl {
 
-        private MIVEVO.GUI.ApplicationStatus statusSource;
+        private MIVEVO.GUI.Model.ApplicationModel statusSource;
         private bool initialized;
         private BSE.Windows.Forms.Panel firmwareDepotPanel;
         private MIVEVO.Controls.GlassButton addFirmwareButton;
@@ -44,7 +44,7 @@ namespace MIVEVO.GUI.Views {
             InitializeComponent();
         }
 
-        public MIVEVO.GUI.ApplicationStatus StatusSource {
+        public MIVEVO.GUI.Model.ApplicationModel StatusSource {
             [MethodImpl(MethodImplOptions.NoInlining)]
             get { return statusSource; }
             [MethodImpl(MethodImplOptions.NoInlining)]

@@ -6,12 +6,11 @@ namespace MIVEVO.GUI.Views {
     using MIVEVO;
     using MIVEVO.GUI.BusinessObjects;
     using MIVEVO.Helper;
-    using MIVEVO.GUI.ViewModels;
     
     
     internal partial class UserFilterView : UserControl {
         
-        private StatusModel statusSource;
+        private MIVEVO.GUI.Model.ApplicationModel statusSource;
         
         private Logger guiLogger;
         
@@ -23,7 +22,7 @@ namespace MIVEVO.GUI.Views {
             this.InitializeComponent();
         }
         
-        public StatusModel StatusSource {
+        public MIVEVO.GUI.Model.ApplicationModel StatusSource {
             get {
                 return this.statusSource;
             }
@@ -51,7 +50,7 @@ namespace MIVEVO.GUI.Views {
         }
         
         private void SaveCurrentView() {
-            FilterSettingNameDialog dialog = new FilterSettingNameDialog(this.statusSource.UserFilterSettings);
+            Dialogs.UserFilterSaveDialog dialog = new Dialogs.UserFilterSaveDialog(this.statusSource.UserFilterSettings);
             if ((dialog.ShowDialog() != DialogResult.OK)) {
                 return;
             }
@@ -61,8 +60,8 @@ namespace MIVEVO.GUI.Views {
             if ((setting != null)) {
                 // SaveViewSettings fills the existing entry before its description and date
                 // change, so a name that already exists overwrites that view.
-                if ((this.statusSource.SaveViewSettings != null)) {
-                    this.statusSource.SaveViewSettings(setting);
+                if ((this.statusSource.BackupFilterAction != null)) {
+                    this.statusSource.BackupFilterAction(setting);
                 }
                 setting.Name = dialog.ViewName;
                 setting.Description = dialog.Description;
@@ -75,8 +74,8 @@ namespace MIVEVO.GUI.Views {
                     Description = dialog.Description,
                     ModifyDate = System.DateTime.Now
                 };
-                if ((this.statusSource.SaveViewSettings != null)) {
-                    this.statusSource.SaveViewSettings(setting);
+                if ((this.statusSource.BackupFilterAction != null)) {
+                    this.statusSource.BackupFilterAction(setting);
                 }
                 int index = this.statusSource.UserFiterSettingsBindingListBindingSource.Add(setting);
                 this.statusSource.UserFiterSettingsBindingListBindingSource.Position = index;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using MIVEVO;
-using Licensing;
 
 namespace dradaTia.enNetConfigurator.GUI
 {
@@ -47,7 +46,7 @@ namespace dradaTia.enNetConfigurator.GUI
 		private NumericUpDown DeviceCountBox;
 		private ErrorProvider errorProvider;
 
-		internal LicenseManager LicenseManager => LicenseManager.GetInstance();
+		internal MIVEVO.GUI.License LicenseManager => MIVEVO.GUI.License.Instance();
 
 		public LicenseDialog()
 		{
@@ -118,8 +117,8 @@ namespace dradaTia.enNetConfigurator.GUI
 		private void RequestButton_Click(object e, EventArgs m)
 		{
 			// Save comes first, so the entered data is kept even if sending fails.
-			LicenseManager.Save();
-			LicenseManager.SendRequest();
+			LicenseManager.SaveLicenseCode();
+			LicenseManager.SaveRequest();
 		}
 
 		private void Box_Enter(object e, EventArgs m)
@@ -137,7 +136,7 @@ namespace dradaTia.enNetConfigurator.GUI
 		{
 			// The button's DialogResult closes the dialog after this handler; Cancel closes
 			// without saving.
-			LicenseManager.Save();
+			LicenseManager.SaveLicenseCode();
 		}
 
 		protected override void Dispose(bool disposing)
