@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace MIVEVO.Helper
 {
 	/// <summary>
-	/// Converts a struct to its marshalled bytes and back.
+	/// Converts a struct to its marshalled bytes and back, and text to fixed-size byte fields and back.
 	/// </summary>
 	public static class Converter
 	{
@@ -22,6 +22,26 @@ namespace MIVEVO.Helper
 			{
 				Marshal.FreeHGlobal(buffer);
 			}
+			return ret;
+		}
+
+		/// <summary>A fixed-size text field as a string: its Latin-1 characters up to the first zero byte.</summary>
+		public static string ToString(byte[] Data)
+		{
+			if (Data == null)
+			{
+				return "";
+			}
+			int length = Array.IndexOf(Data, (byte)0);
+			return System.Text.Encoding.GetEncoding(28591).GetString(Data, 0, length < 0 ? Data.Length : length);
+		}
+
+		/// <summary>A string as a fixed-size text field of Length bytes: Latin-1, cut or padded with zeros.</summary>
+		public static byte[] ToByte(string Text, int Length)
+		{
+			var ret = new byte[Length];
+			byte[] text = System.Text.Encoding.GetEncoding(28591).GetBytes(Text ?? "");
+			Array.Copy(text, ret, Math.Min(text.Length, Length));
 			return ret;
 		}
 

@@ -209,6 +209,9 @@ namespace MIVEVO.Helper
 
 	    public static string CPU_ID {
 			get {
+				// Without WMI (Mono on Linux) the machine's own id stands in for the processor ID.
+				if (System.Environment.OSVersion.Platform == PlatformID.Unix && File.Exists("/etc/machine-id"))
+					return File.ReadAllText("/etc/machine-id").Trim().GetHashCode().ToString("X6").Substring(0,6);
 				var mc = new ManagementClass("Win32_Processor"); 
 			    var moc = mc.GetInstances(); 
 				foreach (ManagementObject mo in moc) 

@@ -158,7 +158,6 @@ namespace MIVEVO.GUI.Logging
             // 
             this.eventLogBindingSource.AllowNew = false;
             this.eventLogBindingSource.DataSource = typeof(NLog.LogEventInfo);
-            this.eventLogBindingSource.Sort = "[TimeStamp] desc";
             // 
             // timer1
             // 

@@ -21,6 +21,7 @@ namespace MIVEVO.GUI.Logging
             eventLogObjectListView = new ObjectListView(EventCollector.GetEventLog("GUILogger"));
             eventLogObjectListView.Sort = "TimeStamp";
             eventLogBindingSource.DataSource = eventLogObjectListView;
+            eventLogBindingSource.Sort = "TimeStamp DESC";
         }
 
         private void myContextMenuStrip_ItemClicked(object sender, ToolStripItemClickedEventArgs e)

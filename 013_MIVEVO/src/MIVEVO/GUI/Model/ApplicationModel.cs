@@ -1,7 +1,6 @@
 using BSE.Windows.Forms;
 
 using MIVEVO.Controls;
-using MIVEVO.Controls.MeasureUnit;
 using MIVEVO.Device;
 using MIVEVO.ValidationRules;
 using MIVEVO.GUI.Update;

@@ -1,0 +1,52 @@
+// Saves a grid's column layout (order, visibility, width, sorting) as XML text and applies such text again (the user's saved views).
+using System;
+using System.Linq;
+using System.Xml.Linq;
+using Xceed.Grid;
+
+namespace MIVEVO.Controls.DGV
+{
+	/// <summary>
+	/// The layout text: <![CDATA[<GridLayout><Column FieldName="IP" Visible="true" VisibleIndex="0" Width="120" SortDirection="Ascending" /></GridLayout>]]>.
+	/// Columns are named by field, so a layout fits any grid over the same data; fields the grid
+	/// does not have are skipped and columns the text does not name are left as they are.
+	/// </summary>
+	public static class DataGridViewExtendedUtils
+	{
+		public static string GetXmlFromGridColumnsLayout(GridControl Grid)
+		{
+			var root = new XElement("GridLayout",
+				Grid.Columns.Select(c => new XElement("Column",
+					new XAttribute("FieldName", c.FieldName),
+					new XAttribute("Visible", c.Visible),
+					new XAttribute("VisibleIndex", c.VisibleIndex),
+					new XAttribute("Width", c.Width),
+					new XAttribute("SortDirection", c.SortDirection))));
+			return root.ToString();
+		}
+
+		/// <summary>An empty text leaves the grid as it is.</summary>
+		public static void SetGridLayoutFromXML(GridControl Grid, string Xml)
+		{
+			if (string.IsNullOrEmpty(Xml))
+			{
+				return;
+			}
+			var entries = XElement.Parse(Xml).Elements("Column")
+				.Select(e => new { Column = Grid.Columns[(string)e.Attribute("FieldName")], Element = e })
+				.Where(x => x.Column != null)
+				.OrderBy(x => (int)x.Element.Attribute("VisibleIndex"))
+				.ToList();
+			foreach (var x in entries)
+			{
+				x.Column.Visible = (bool)x.Element.Attribute("Visible");
+				x.Column.VisibleIndex = (int)x.Element.Attribute("VisibleIndex");
+				x.Column.Width = (int)x.Element.Attribute("Width");
+			}
+			foreach (var x in entries)
+			{
+				x.Column.SortDirection = (SortDirection)Enum.Parse(typeof(SortDirection), (string)x.Element.Attribute("SortDirection"));
+			}
+		}
+	}
+}
