@@ -5,9 +5,9 @@ using System.Windows.Forms;
 
 using MIVEVO.Controls;
 using MIVEVO.Interfaces;
-using MIVEVO.Devices.ISABEL1000.Config;
+using static MIVEVO.Devices.ISABEL1000I1G.Config;
 
-namespace MIVEVO.Devices.ISABEL1000.Page
+namespace MIVEVO.Devices.ISABEL1000I1G.Page
 {
     /// <summary>
     /// Page for six ports (TP1–TP4, TP Ext., FO), each assigned to "Normal" or one of groups 1 to

@@ -1,6 +1,6 @@
 using MIVEVO.Controls;
 
-namespace MIVEVO.Devices.ISABEL1000.Page
+namespace MIVEVO.Devices.ISABEL1000I1G.Page
 {
     partial class LACPConfigView
     {

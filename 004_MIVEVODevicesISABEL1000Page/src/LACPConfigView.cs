@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using MIVEVO.Controls;
 
-namespace MIVEVO.Devices.ISABEL1000.Page
+namespace MIVEVO.Devices.ISABEL1000I1G.Page
 {
     public partial class LACPConfigView : BaseView
     {

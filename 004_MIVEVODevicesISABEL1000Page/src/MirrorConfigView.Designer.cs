@@ -1,4 +1,4 @@
-namespace MIVEVO.Devices.ISABEL1000.Page
+namespace MIVEVO.Devices.ISABEL1000I1G.Page
 {
     using MIVEVO.Controls;
     using System.Windows.Forms;
@@ -36,7 +36,7 @@ namespace MIVEVO.Devices.ISABEL1000.Page
             this.labelGradient8 = new MIVEVO.Controls.LabelGradient();
             this.LabelSource = new MIVEVO.Controls.LabelGradient();
             this.LabelMirror = new MIVEVO.Controls.LabelGradient();
-            this.SourceBox = new MIVEVO.Devices.ISABEL1000.Page.PortControl();
+            this.SourceBox = new MIVEVO.Devices.ISABEL1000I1G.Page.PortControl();
             this.MirrorPortBox = new System.Windows.Forms.ComboBox();
             this.TablePanel1.SuspendLayout();
             this.SuspendLayout();
@@ -206,7 +206,7 @@ namespace MIVEVO.Devices.ISABEL1000.Page
             this.SourceBox.Location = new System.Drawing.Point(81, 20);
             this.SourceBox.Margin = new System.Windows.Forms.Padding(0);
             this.SourceBox.Name = "SourceBox";
-            this.SourceBox.Ports = MIVEVO.Devices.ISABEL1000.Config.PortFlags.None;
+            this.SourceBox.Ports = MIVEVO.Devices.ISABEL1000I1G.Config.PortFlags.None;
             this.SourceBox.Size = new System.Drawing.Size(328, 20);
             this.SourceBox.TabIndex = 0;
             // 

@@ -2,10 +2,10 @@ using System;
 using System.ComponentModel;
 using System.Windows.Forms;
 using MIVEVO.Controls;
-using MIVEVO.Devices.ISABEL1000.Config;
+using static MIVEVO.Devices.ISABEL1000I1G.Config;
 using MIVEVO.Interfaces;
 
-namespace MIVEVO.Devices.ISABEL1000.Page
+namespace MIVEVO.Devices.ISABEL1000I1G.Page
 {
     public partial class MirrorConfigView : BaseView, INotifyPropertyChanged
     {

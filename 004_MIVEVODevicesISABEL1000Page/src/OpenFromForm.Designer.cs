@@ -1,4 +1,4 @@
-namespace MIVEVO.Devices.ISABEL1000.Page
+namespace MIVEVO.Devices.ISABEL1000I1G.Page
 {
     partial class OpenFromForm
     {
@@ -73,7 +73,7 @@ namespace MIVEVO.Devices.ISABEL1000.Page
             // 
             // FileOpenButton
             // 
-            this.FileOpenButton.BackgroundImage = global::MIVEVO.Devices.ISABEL1000.Page.Properties.Resources.openHS;
+            this.FileOpenButton.BackgroundImage = global::MIVEVO.Devices.ISABEL1000I1G.Page.Properties.Resources.openHS;
             this.FileOpenButton.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Center;
             this.FileOpenButton.Location = new System.Drawing.Point(9, 38);
             this.FileOpenButton.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);

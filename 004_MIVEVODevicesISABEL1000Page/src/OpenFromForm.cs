@@ -1,10 +1,10 @@
-using MIVEVO.Devices.ISABEL1000.Config;
+using static MIVEVO.Devices.ISABEL1000I1G.Config;
 using System;
 using System.Windows.Forms;
 using System.Net;
 using MIVEVO.Controls;
 
-namespace MIVEVO.Devices.ISABEL1000.Page
+namespace MIVEVO.Devices.ISABEL1000I1G.Page
 {
     public partial class OpenFromForm : Form
     {

@@ -1,4 +1,4 @@
-namespace MIVEVO.Devices.ISABEL1000.Page
+namespace MIVEVO.Devices.ISABEL1000I1G.Page
 {
     partial class PortControl
     {

@@ -1,9 +1,9 @@
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using Configs = MIVEVO.Devices.ISABEL1000.Config.PortFlags;
+using Configs = MIVEVO.Devices.ISABEL1000I1G.Config.PortFlags;
 
-namespace MIVEVO.Devices.ISABEL1000.Page
+namespace MIVEVO.Devices.ISABEL1000I1G.Page
 {
     public partial class PortControl : UserControl, INotifyPropertyChanged
     {

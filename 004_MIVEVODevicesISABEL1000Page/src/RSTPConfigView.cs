@@ -1,15 +1,15 @@
-namespace MIVEVO.Devices.ISABEL1000.Page {
+namespace MIVEVO.Devices.ISABEL1000I1G.Page {
     using System;
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
 
     using MIVEVO.Controls;
-    using MIVEVO.Devices.ISABEL1000.Config;
+    using static MIVEVO.Devices.ISABEL1000I1G.Config;
     using MIVEVO.Interfaces;
     using MIVEVO.ValidationRules;
 
-    using ConfigView;
+    using static MIVEVO.Devices.ISABEL1000I1G.ConfigView;
 
     /// <summary>
     /// The rstp config view.

@@ -1,6 +1,6 @@
 using System;
 using System.Windows.Forms;
-namespace MIVEVO.Devices.ISABEL1000.Page
+namespace MIVEVO.Devices.ISABEL1000I1G.Page
 {
     partial class TrapConfigView
     {
@@ -30,7 +30,7 @@ namespace MIVEVO.Devices.ISABEL1000.Page
         /// </summary>
         private void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MIVEVO.Devices.ISABEL1000.Page.TrapConfigView));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MIVEVO.Devices.ISABEL1000I1G.Page.TrapConfigView));
             this.TablePanel = new System.Windows.Forms.TableLayoutPanel();
             this.TrapFlags0 = new MIVEVO.Attributes.EnumEditorUI();
             this.TrapIPBox0 = new MIVEVO.Controls.IPAddressControl();

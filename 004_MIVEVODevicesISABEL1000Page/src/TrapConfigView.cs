@@ -1,6 +1,6 @@
 using System;
 
-namespace MIVEVO.Devices.ISABEL1000.Page
+namespace MIVEVO.Devices.ISABEL1000I1G.Page
 {
     public partial class TrapConfigView : MIVEVO.Controls.BaseView, System.ComponentModel.INotifyPropertyChanged
     {

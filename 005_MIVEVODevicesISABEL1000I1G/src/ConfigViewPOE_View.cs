@@ -11,7 +11,7 @@ namespace MIVEVO.Devices.ISABEL1000I1G
 		[Browsable(true), 
 			Description("POE Configuration"),
 			TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
-		public class POE_View : MIVEVO.ValidationRules.EntityObject, MIVEVO.Interfaces.IConfigElementView
+		public partial class POE_View : MIVEVO.ValidationRules.EntityObject, MIVEVO.Interfaces.IConfigElementView
 		{
 			/// <summary>
 			/// Holds the POE data block itself. All properties below read and write its fields

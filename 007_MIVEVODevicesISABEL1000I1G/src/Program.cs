@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using MIVEVO.Interfaces;
+using MIVEVO.Devices.ISABEL1000I1G.Page;
  
 namespace MIVEVO.Devices.ISABEL1000I1G
 {
@@ -19,7 +20,7 @@ namespace MIVEVO.Devices.ISABEL1000I1G
             // back to where it came from.
             bool useWeb = true;
 
-            System.Net.IPAddress devIP = System.Net.IPAddress.Parse("192.168.2.33");
+            System.Net.IPAddress devIP = System.Net.IPAddress.Parse(System.Configuration.ConfigurationManager.AppSettings["SwitchAddress"]);
             string deviceName = "";
             IConfig fConfig = new Config();
             string selectedConfig = String.Empty;

@@ -6,7 +6,7 @@ using MIVEVO.Attributes;
 using MIVEVO.Interfaces;
 
 
-namespace MIVEVO.Devices.ISABEL1000Plus {
+namespace MIVEVO.Devices.ISABEL1000I1G {
     /// <summary>
     /// Each property passes straight through to the view with no cached copy, so the grid always
     /// shows the view's current values. The category strings group the rows, and the Intl

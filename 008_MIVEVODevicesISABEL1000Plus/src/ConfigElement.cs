@@ -7,7 +7,7 @@ using MIVEVO.ValidationRules;
 using MIVEVO.Helper;
 using MIVEVO.Helper.Extensions;
 
-namespace MIVEVO.Devices.ISABEL1000Plus
+namespace MIVEVO.Devices.ISABEL1000I1G
 {
     public class ConfigElement : IConfigElement
     {

@@ -4,7 +4,7 @@ using MIVEVO.ValidationRules;
 using MIVEVO.Interfaces;
 using MIVEVO.Attributes;
 
-namespace MIVEVO.Devices.ISABEL1000Plus
+namespace MIVEVO.Devices.ISABEL1000I1G
 {
     public partial class ConfigView
     {

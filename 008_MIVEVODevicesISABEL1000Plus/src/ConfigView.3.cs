@@ -7,7 +7,7 @@ using MIVEVO.Misc;
 using MIVEVO.Attributes;
 using System.Drawing.Design;
 
-namespace MIVEVO.Devices.ISABEL1000Plus
+namespace MIVEVO.Devices.ISABEL1000I1G
 {
     public partial class ConfigView
     {

@@ -8,7 +8,7 @@ using MIVEVO.Attributes;
 using MIVEVO.ValidationRules;
 using System.Drawing.Design;
 
-namespace MIVEVO.Devices.ISABEL1000Plus
+namespace MIVEVO.Devices.ISABEL1000I1G
 {
     public partial class ConfigView
     {
@@ -87,6 +87,9 @@ namespace MIVEVO.Devices.ISABEL1000Plus
                    case Config.STRUCT_ID.POWER_SAVING_STRUC_ID:
                       Powersaving = (Powersaving_View)eI.View;
                       break;
+                   case Config.STRUCT_ID.ISABEL_STRUC_ID:
+                      Isabel2 = (Isabel0_View)eI.View;
+                      break;
                 }
              }
           }
@@ -120,6 +123,7 @@ namespace MIVEVO.Devices.ISABEL1000Plus
           public POE_View POE { get; set; }
           public LLDP_View LLDP { get; set; }
           public Powersaving_View Powersaving { get; set; }
+          public Isabel0_View Isabel2 { get; set; }
 
           /// <summary>
           /// These are false when the loaded configuration contained no IP element or no

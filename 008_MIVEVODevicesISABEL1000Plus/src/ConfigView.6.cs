@@ -7,7 +7,7 @@ using MIVEVO.Pflege;
 using MIVEVO.ValidationRules;
 using MIVEVO.Helper;
 
-namespace MIVEVO.Devices.ISABEL1000Plus
+namespace MIVEVO.Devices.ISABEL1000I1G
 {
     public partial class ConfigView
     {
@@ -269,6 +269,7 @@ namespace MIVEVO.Devices.ISABEL1000Plus
             #endregion
         }
 
+#if false // left out: the fuller 005 copy of BaseStruc0_View is built (see README)
         [TypeConverter(typeof(ExpandableObjectConverter))]
         [Description("Basic Configuration")]
         [Browsable(true)]
@@ -965,5 +966,6 @@ namespace MIVEVO.Devices.ISABEL1000Plus
 
             #endregion
         }
+#endif
     }
 }

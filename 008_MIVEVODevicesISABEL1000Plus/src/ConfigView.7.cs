@@ -12,10 +12,11 @@ using MIVEVO.Helper;
 using MIVEVO.Web;
 using MIVEVO.Helper.Extensions;
 
-namespace MIVEVO.Devices.ISABEL1000Plus
+namespace MIVEVO.Devices.ISABEL1000I1G
 {
     public partial class ConfigView
     {
+#if false // left out: the fuller 005 copy of POE_View is built (see README)
         public partial class POE_View : MIVEVO.ValidationRules.EntityObject, IConfigElementView
         {
             #region Properties
@@ -404,6 +405,7 @@ namespace MIVEVO.Devices.ISABEL1000Plus
             #endregion
 
         }
+#endif
 
         [Browsable(true)]
         [Description("DSCP Configuration")]

@@ -8,7 +8,7 @@ using MIVEVO.ValidationRules;
 using MIVEVO.Interfaces;
 using MIVEVO.Attributes;
 
-namespace MIVEVO.Devices.ISABEL1000Plus
+namespace MIVEVO.Devices.ISABEL1000I1G
 {
     public partial class ConfigView
     {
@@ -370,7 +370,7 @@ namespace MIVEVO.Devices.ISABEL1000Plus
         [TypeConverter(typeof(ExpandableObjectConverter))]
         [Description("SNMP Trap Configuration")]
         [Browsable(true)]
-        public class SNMP_Trap_View : EntityObject, IConfigElementView
+        public partial class SNMP_Trap_View : EntityObject, IConfigElementView
         {
             #region Daten
             internal Config.snmp_struc_0_t Daten;

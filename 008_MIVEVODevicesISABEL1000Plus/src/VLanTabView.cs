@@ -6,7 +6,7 @@ using MIVEVO.ValidationRules;
 using MIVEVO.Attributes;
 using MIVEVO.Helper;
 
-namespace MIVEVO.Devices.ISABEL1000Plus
+namespace MIVEVO.Devices.ISABEL1000I1G
 {
     public partial class ConfigView
     {
@@ -125,7 +125,7 @@ namespace MIVEVO.Devices.ISABEL1000Plus
             [Category("VLAN")]
             [Browsable(true)]
             [DisplayName("VLAN Name")]
-            [LengthRule(0, 16)]
+            [LengthRule(0, 16, "InvalidStringLength", 0, 16)]
             public string VLanName
             {
                 get

@@ -1,8 +1,8 @@
 using System.Drawing;
 using MIVEVO.Controls;
-using MIVEVO.Devices.ISABEL1000Plus.Page;
+using MIVEVO.Devices.ISABEL1000I1G.Page;
 
-namespace MIVEVO.Devices.ISABEL1000Plus {
+namespace MIVEVO.Devices.ISABEL1000I1G {
     partial class ConfigPage {
         /// <summary>
         /// Erforderliche Designervariable.
@@ -72,33 +72,33 @@ namespace MIVEVO.Devices.ISABEL1000Plus {
             this.propertyGrid1 = new System.Windows.Forms.PropertyGrid();
             this.TabControl = new System.Windows.Forms.TabControl();
             this.SystemTabPage = new System.Windows.Forms.TabPage();
-            this.SystemConfigView = new MIVEVO.Devices.ISABEL1000Plus.Page.SystemConfigView();
+            this.SystemConfigView = new MIVEVO.Devices.ISABEL1000I1G.Page.SystemConfigView();
             this.SNMPTabPage = new System.Windows.Forms.TabPage();
-            this.SNMPConfigView = new MIVEVO.Devices.ISABEL1000Plus.Page.SNMPConfigView();
+            this.SNMPConfigView = new MIVEVO.Devices.ISABEL1000I1G.Page.SNMPConfigView();
             this.TrapsTabPage = new System.Windows.Forms.TabPage();
-            this.TrapConfigView = new MIVEVO.Devices.ISABEL1000Plus.Page.TrapConfigView();
+            this.TrapConfigView = new MIVEVO.Devices.ISABEL1000I1G.Page.TrapConfigView();
             this.PortsTabPage = new System.Windows.Forms.TabPage();
-            this.PortConfigView = new MIVEVO.Devices.ISABEL1000Plus.Page.PortConfigView();
+            this.PortConfigView = new MIVEVO.Devices.ISABEL1000I1G.Page.PortConfigView();
             this.POETabPage = new System.Windows.Forms.TabPage();
-            this.POEConfigView = new MIVEVO.Devices.ISABEL1000Plus.Page.POEConfigView();
+            this.POEConfigView = new MIVEVO.Devices.ISABEL1000I1G.Page.POEConfigView();
             this.VLANTabPage = new System.Windows.Forms.TabPage();
-            this.VLANConfigView = new MIVEVO.Devices.ISABEL1000Plus.Page.VLANConfigView();
+            this.VLANConfigView = new MIVEVO.Devices.ISABEL1000I1G.Page.VLANConfigView();
             this.AggrigationTabPage = new System.Windows.Forms.TabPage();
-            this.AggregationConfigView = new MIVEVO.Devices.ISABEL1000Plus.Page.AggregationConfigView();
+            this.AggregationConfigView = new MIVEVO.Devices.ISABEL1000I1G.Page.AggregationConfigView();
             this.LACPTabPage = new System.Windows.Forms.TabPage();
-            this.LACPConfigView = new MIVEVO.Devices.ISABEL1000Plus.Page.LACPConfigView();
+            this.LACPConfigView = new MIVEVO.Devices.ISABEL1000I1G.Page.LACPConfigView();
             this.RSTPTabPage = new System.Windows.Forms.TabPage();
-            this.RSTPConfigView = new MIVEVO.Devices.ISABEL1000Plus.Page.RSTPConfigView();
+            this.RSTPConfigView = new MIVEVO.Devices.ISABEL1000I1G.Page.RSTPConfigView();
             this.Dot1XTabPage = new System.Windows.Forms.TabPage();
-            this.Dot1XConfigView = new MIVEVO.Devices.ISABEL1000Plus.Page.Dot1XConfigView();
+            this.Dot1XConfigView = new MIVEVO.Devices.ISABEL1000I1G.Page.Dot1XConfigView();
             this.MirrorTabPage = new System.Windows.Forms.TabPage();
-            this.MirrorConfigView = new MIVEVO.Devices.ISABEL1000Plus.Page.MirrorConfigView();
+            this.MirrorConfigView = new MIVEVO.Devices.ISABEL1000I1G.Page.MirrorConfigView();
             this.LLDPTabPage = new System.Windows.Forms.TabPage();
-            this.LLDPConfigView = new MIVEVO.Devices.ISABEL1000Plus.Page.LLDPConfigView();
+            this.LLDPConfigView = new MIVEVO.Devices.ISABEL1000I1G.Page.LLDPConfigView();
             this.QOSTabPage = new System.Windows.Forms.TabPage();
-            this.QOSConfigView = new MIVEVO.Devices.ISABEL1000Plus.Page.QOSConfigView();
+            this.QOSConfigView = new MIVEVO.Devices.ISABEL1000I1G.Page.QOSConfigView();
             this.StormTabPage = new System.Windows.Forms.TabPage();
-            this.StormControlConfigView = new MIVEVO.Devices.ISABEL1000Plus.Page.StormControlConfigView();
+            this.StormControlConfigView = new MIVEVO.Devices.ISABEL1000I1G.Page.StormControlConfigView();
             this.CenterPanel = new System.Windows.Forms.Panel();
             this.splitter1 = new System.Windows.Forms.Splitter();
             this.splitter2 = new System.Windows.Forms.Splitter();

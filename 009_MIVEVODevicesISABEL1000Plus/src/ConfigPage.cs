@@ -2,12 +2,12 @@ using System;
 using System.Windows.Forms;
 using System.Linq;
 using MIVEVO.Controls;
-using MIVEVO.Devices.ISABEL1000Plus.Config;
+using static MIVEVO.Devices.ISABEL1000I1G.Config;
 using MIVEVO.Interfaces;
 using MIVEVO.ValidationRules;
 using MIVEVO.Config;
 
-namespace MIVEVO.Devices.ISABEL1000Plus {
+namespace MIVEVO.Devices.ISABEL1000I1G {
     public partial class ConfigPage : Form, IConfigPage {
         public ConfigPage() {
             InitializeComponent();

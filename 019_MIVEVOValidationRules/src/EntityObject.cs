@@ -109,7 +109,7 @@ namespace MIVEVO.ValidationRules {
         /// Validate methods should be aggregated by calling Validate() in the base EntityObject
         /// through the base.Validate() declaration at the end of the derivatives Validate method.
         /// </remarks>
-        public virtual void Validate(object Data, string PropertyName) {
+        public virtual void Validate(object Data, [System.Runtime.CompilerServices.CallerMemberName] string PropertyName = "") {
             // PropertyName must name a public property of the runtime type, or myProperty is null
             // and the next line throws.
             PropertyInfo myProperty = this.GetType().GetProperty(PropertyName);

@@ -150,7 +150,6 @@ namespace Xceed.UI
     {
         System,
         WindowsClassic,
-        WindowsXP,
     }
 }
 

@@ -201,6 +201,27 @@ namespace Xceed.Grid
         /// <summary>Makes the row at least as high as its cells' editors.</summary>
         public bool FitHeightToEditors { get; set; }
 
+        public override int Height
+        {
+            get
+            {
+                int height = base.Height;
+                if (FitHeightToEditors)
+                {
+                    foreach (Cell cell in Cells)
+                    {
+                        Control editor = cell.CellEditorManager?.TemplateControl;
+                        if (editor != null)
+                        {
+                            height = Math.Max(height, editor.PreferredSize.Height + 2);
+                        }
+                    }
+                }
+                return height;
+            }
+            set { base.Height = value; }
+        }
+
         internal override Cell CreateCell()
         {
             return new Cell();

@@ -36,7 +36,8 @@ namespace MIVEVO.Helper
 		}	
 		public static Image Logo
 		{
-			get { return Image.FromFile( CommonConfigFolder("logo.png"));	 }
+			// Read through a file stream, which also takes the "\\" paths under Mono (Image.FromFile does not).
+			get { return Image.FromStream(new MemoryStream(File.ReadAllBytes(CommonConfigFolder("logo.png")))); }
 		}
 			
 

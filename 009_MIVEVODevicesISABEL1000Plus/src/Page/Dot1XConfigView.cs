@@ -5,7 +5,7 @@ using MIVEVO.Controls;
 using MIVEVO.Interfaces;
 using MIVEVO.ValidationRules;
 
-namespace MIVEVO.Devices.ISABEL1000Plus.Page
+namespace MIVEVO.Devices.ISABEL1000I1G.Page
 {
     /// <summary>
     /// Class takes care to render the ports configuration page.

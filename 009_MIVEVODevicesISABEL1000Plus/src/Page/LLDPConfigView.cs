@@ -8,7 +8,7 @@ using MIVEVO.Config;
 using MIVEVO.Controls;
 using MIVEVO.Interfaces;
 
-namespace MIVEVO.Devices.ISABEL1000Plus.Page
+namespace MIVEVO.Devices.ISABEL1000I1G.Page
 {
     public partial class LLDPConfigView : MIVEVO.Controls.BaseView
     {

@@ -1,4 +1,4 @@
-namespace MIVEVO.Devices.ISABEL1000Plus.Page
+namespace MIVEVO.Devices.ISABEL1000I1G.Page
 {
 	using System;
 	using System.Drawing;

@@ -9,7 +9,7 @@ using MIVEVO.Interfaces;
 using MIVEVO.ValidationRules;
 using System.Resources;
 
-namespace MIVEVO.Devices.ISABEL1000Plus.Page
+namespace MIVEVO.Devices.ISABEL1000I1G.Page
 {
     public partial class QOSConfigView : MIVEVO.Controls.BaseView, INotifyPropertyChanged
     {
@@ -185,15 +185,15 @@ namespace MIVEVO.Devices.ISABEL1000Plus.Page
         {
             switch (myView.Base.QOSMode)
             {
-                case ConfigView.PortMiscView.QOSMode.StrictPriority:
-                    myView.QoS.WEB_QOSMode = ConfigView.QoS_View.web_qos_mode.StrictPriority;                    
+                case ConfigView.PortMiscView.QOSMode.QOS_802_Mode:
+                    myView.QoS.WEB_QOSMode = ConfigView.QoS_View.web_qos_mode.QoS_802_1p;                    
                     break;
-                case ConfigView.PortMiscView.QOSMode.WeightedRoundRobin:
-                    myView.QoS.WEB_QOSMode = ConfigView.QoS_View.web_qos_mode.WeightedRoundRobin;
+                case ConfigView.PortMiscView.QOSMode.QOS_DSCP_Mode:
+                    myView.QoS.WEB_QOSMode = ConfigView.QoS_View.web_qos_mode.QoS_DSCP;
                     break;
                 // Any QOSMode other than the two queue modes maps to NONE.
                 default:
-                    myView.QoS.WEB_QOSMode = ConfigView.QoS_View.web_qos_mode.NONE;
+                    myView.QoS.WEB_QOSMode = ConfigView.QoS_View.web_qos_mode.QoS_Disabled;
                     break;
             }
         }

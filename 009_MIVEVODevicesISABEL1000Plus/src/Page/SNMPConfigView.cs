@@ -4,7 +4,7 @@ using MIVEVO.Interfaces;
 using MIVEVO.ValidationRules;
 using System.ComponentModel;
 using System.Windows.Forms;
-namespace MIVEVO.Devices.ISABEL1000Plus.Page
+namespace MIVEVO.Devices.ISABEL1000I1G.Page
 {
     [DefaultGRow(9), DefaultGColumn(3), DefaultGColumnSpan(5)]
     public partial class SNMPConfigView : BaseView

@@ -5,7 +5,7 @@ using MIVEVO.ValidationRules;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-namespace MIVEVO.Devices.ISABEL1000Plus.Page
+namespace MIVEVO.Devices.ISABEL1000I1G.Page
 {
     [DefaultGRow(10), DefaultGColumn(3), DefaultGColumnSpan(5)]
     public partial class SystemConfigView : BaseView

@@ -6,9 +6,9 @@ using System.ComponentModel;
 
 using MIVEVO;
 using MIVEVO.Controls;
-using MIVEVO.Devices.ISABEL1000Plus.Config;
+using static MIVEVO.Devices.ISABEL1000I1G.Config;
 
-namespace MIVEVO.Devices.ISABEL1000Plus.Page {
+namespace MIVEVO.Devices.ISABEL1000I1G.Page {
 	public partial class VLANConfigView : BaseView {
 		private ConfigView.TheView myView;
 
