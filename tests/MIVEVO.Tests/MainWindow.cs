@@ -12,11 +12,39 @@ namespace MIVEVO.Tests
 	/// </summary>
 	internal static class MainWindow
 	{
-		/// <summary>Runs Body on a UI thread with the window built behind the licence check.</summary>
+		private static Control invoker;
+
+		/// <summary>
+		/// One UI thread for every window of the test run (Mono's Windows Forms copes badly with
+		/// windows made on several threads one after the other).
+		/// </summary>
+		private static Control Invoker
+		{
+			get
+			{
+				if (invoker == null)
+				{
+					var ready = new ManualResetEvent(false);
+					var thread = new Thread(() =>
+					{
+						invoker = new Control();
+						invoker.CreateControl();
+						ready.Set();
+						Application.Run();
+					}) { IsBackground = true };
+					thread.SetApartmentState(ApartmentState.STA);
+					thread.Start();
+					ready.WaitOne();
+				}
+				return invoker;
+			}
+		}
+
+		/// <summary>Runs Body on the UI thread with the window built behind the licence check.</summary>
 		public static void Run(Action<MainForm> Body)
 		{
 			Exception failure = null;
-			var thread = new Thread(() =>
+			Invoker.Invoke(new Action(() =>
 			{
 				MainForm form = null;
 				try
@@ -26,6 +54,7 @@ namespace MIVEVO.Tests
 					// Behind the check: the window's Load step (licence and disclaimer) is where the
 					// check runs; the test takes over after it, with the device count a licence gives.
 					form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "MainForm_Load");
+					MIVEVO.GUI.Dialogs.SplashScreen.HideSplash();
 					Device.AbstractDeviceBindingList.ForegroundIndex = 100;
 					Step(form, "InitializeApplication");
 					Application.DoEvents();
@@ -39,12 +68,16 @@ namespace MIVEVO.Tests
 				}
 				finally
 				{
-					form?.Dispose();
+					// Closed the way the program closes (the tray icon goes, the pools stop), with
+					// nothing left to ask about.
+					if (form != null && !form.IsDisposed)
+					{
+						form.AppStatus.DeviceListDirty = false;
+						form.Close();
+						form.Dispose();
+					}
 				}
-			});
-			thread.SetApartmentState(ApartmentState.STA);
-			thread.Start();
-			thread.Join();
+			}));
 			if (failure != null) throw new Exception("Main window: " + failure.Message, failure);
 		}
 

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using MIVEVO.GUI;
@@ -5,6 +6,7 @@ using Xunit;
 
 namespace MIVEVO.Tests
 {
+	/// <summary>The main window (M4), built behind the licence check.</summary>
 	public class MainWindowTests
 	{
 		[Fact]
@@ -16,10 +18,59 @@ namespace MIVEVO.Tests
 				Assert.NotNull(form.AppStatus.DeviceList);
 				Assert.NotNull(form.AppStatus.FirmwareDepot);
 				Assert.NotNull(form.AppStatus.ConfigDepot);
+				Assert.Contains("unknown", form.AppStatus.DeviceManager.Keys);
 				foreach (var name in new[] { "ToolbarView", "TaskView", "MainGridView", "eventInfoView1", "InfoView", "StatusView" })
 				{
 					Assert.True(MainWindow.Field<Control>(form, name).Visible, name);
 				}
+			});
+		}
+
+		[Fact]
+		public void ColourSchemeRecoloursThePanels()
+		{
+			MainWindow.Run(form =>
+			{
+				var panel = MainWindow.Field<BSE.Windows.Forms.BasePanel>(form, "LeftPanel");
+				var settings = MIVEVO.GUI.Properties.Settings.Default;
+				string before = settings.ColorSchema;
+				try
+				{
+					settings.ColorSchema = "Black";
+					var black = panel.PanelColors.CaptionGradientBegin;
+					settings.ColorSchema = "Silver";
+					Assert.NotEqual(black, panel.PanelColors.CaptionGradientBegin);
+				}
+				finally
+				{
+					settings.ColorSchema = before;
+				}
+			});
+		}
+
+		[Fact]
+		public void TitleFollowsTheListAndClosingAChangedListAsks()
+		{
+			MainWindow.Run(form =>
+			{
+				form.AppStatus.DeviceListFileName = "switches.xmdl";
+				form.AppStatus.DeviceList.Add(new Device.AbstractDevice(0x020000000051UL));
+				Assert.EndsWith("switches.xmdl*", form.Text);
+
+				// The question comes as a message box: answer Cancel, and the window stays.
+				var timer = new Timer { Interval = 300 };
+				timer.Tick += (s, e) =>
+				{
+					var box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);
+					if (box == null) return;
+					timer.Stop();
+					box.DialogResult = DialogResult.Cancel;
+				};
+				timer.Start();
+				form.Close();
+				Assert.False(form.IsDisposed);
+				Assert.True(form.Visible);
+				timer.Dispose();
 			});
 		}
 	}
