@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -27,6 +28,11 @@ namespace MIVEVO.Tests
 					// check runs; the test takes over after it, with the device count a licence gives.
 					form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "MainForm_Load");
 					Device.AbstractDeviceBindingList.ForegroundIndex = 100;
+					// Load begins by closing the splash; left open, its message loop on another thread
+					// takes X events the window waits for (Mono hangs scrolling a grid).
+					Until(() => Application.OpenForms.OfType<BSE.Setup.SplashScreenForm>().Any(f => f.IsHandleCreated));
+					GUI.Dialogs.SplashScreen.HideSplash();
+					Until(() => !Application.OpenForms.OfType<BSE.Setup.SplashScreenForm>().Any());
 					Step(form, "InitializeApplication");
 					Application.DoEvents();
 					// For a look at the window (a screenshot): MIVEVO_TEST_PAUSE=<ms>.
@@ -56,6 +62,14 @@ namespace MIVEVO.Tests
 		public static T Field<T>(MainForm Form, string Name)
 		{
 			return (T)typeof(MainForm).GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
+		}
+
+		private static void Until(Func<bool> Done)
+		{
+			for (var end = DateTime.Now.AddSeconds(10); !Done() && DateTime.Now < end; )
+			{
+				Thread.Sleep(20);
+			}
 		}
 
 		/// <summary>Lets the window handle what is queued for it for a while.</summary>

@@ -463,6 +463,7 @@ namespace BelbeTro_GUI {
             this.ColorSchemaBox.Name = "ColorSchemaBox";
             this.ColorSchemaBox.Size = new System.Drawing.Size(156, 21);
             this.ColorSchemaBox.TabIndex = 0;
+            this.ColorSchemaBox.SelectedIndexChanged += new System.EventHandler(this.ColorSchemaBox_SelectedIndexChanged);
             // 
             // groupBox1
             // 

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 namespace MIVEVO.GUI.Formats
 {
     /// <summary>
-    /// The about box: product, manufacturer and version.
+    /// The about box: product, title and manufacturer (ApplicationConfig) and the program's version.
     /// </summary>
     internal class FormAbout : Form
     {
@@ -19,7 +19,7 @@ namespace MIVEVO.GUI.Formats
             {
                 Dock = DockStyle.Fill,
                 Text = string.Format("{0}\n{1}\n{2}\nVersion {3}", MIVEVO.Helper.Environment.ProductName, MIVEVO.Helper.Environment.ApplicationTitle,
-                    MIVEVO.Helper.Environment.Manufacturer, Application.ProductVersion)
+                    MIVEVO.Helper.Environment.Manufacturer, typeof(FormAbout).Assembly.GetName().Version)
             });
             Controls.Add(ok);
             AcceptButton = ok;

@@ -83,6 +83,13 @@ namespace MIVEVO.GUI.Forms
                 // moves Current, which raises CurrentItemChanged and loads that view.
                 this.UserViewBox.DataSource = this.statusSource.UserFiterSettingsBindingListBindingSource;
                 this.UserViewBox.DisplayMember = "Name";
+
+                // The task pane reads the saved views before the grid listens; when the view chosen
+                // last is already the current one, the start's Position change raises nothing.
+                if ((this.statusSource.UserFiterSettingsBindingListBindingSource.Current as UserFilterSetting)?.ID == Properties.Settings.Default.FilterViewID)
+                {
+                    LoadUserView();
+                }
             }
         }
 

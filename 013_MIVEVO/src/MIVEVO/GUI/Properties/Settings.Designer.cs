@@ -300,6 +300,9 @@ namespace MIVEVO.GUI.Properties {
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public Settings() {
+            // Mono saves a setting still at its default as an empty value, which the next start reads
+            // as "" (no colour scheme, no update address); giving each its value again makes Save write it.
+            this.SettingsSaving += (sender, e) => { foreach (global::System.Configuration.SettingsPropertyValue value in this.PropertyValues) value.PropertyValue = value.PropertyValue; };
         }
         
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
