@@ -22,6 +22,13 @@ namespace MIVEVO.Tests
 				MainForm form = null;
 				try
 				{
+					// Mono sends every WindowsFormsSynchronizationContext.Post to one static control, made
+					// on the first thread that made a control; a program has one UI thread, a test process
+					// one per window, so each window's thread takes that control over.
+					System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(WindowsFormsSynchronizationContext).TypeHandle);
+					var invoke = new Control();
+					invoke.CreateControl();
+					typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, invoke);
 					Xunit.Assert.NotNull(DataFolder.Root);
 					form = new MainForm();
 					// Behind the check: the window's Load step (licence and disclaimer) is where the
@@ -45,6 +52,9 @@ namespace MIVEVO.Tests
 				}
 				finally
 				{
+					// The window's trap listener holds UDP 162 until its process ends; a test process
+					// builds many windows, so each one's is stopped here.
+					if (form != null) StopTrapListener(Field<object>(form, "controllers"));
 					form?.Dispose();
 				}
 			});
@@ -62,6 +72,13 @@ namespace MIVEVO.Tests
 		public static T Field<T>(MainForm Form, string Name)
 		{
 			return (T)typeof(MainForm).GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
+		}
+
+		private static void StopTrapListener(object Controllers)
+		{
+			object snmp = Controllers.GetType().GetField("SnmpController").GetValue(Controllers);
+			object listener = snmp?.GetType().GetField("_listener", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(snmp);
+			listener?.GetType().GetMethod("Stop").Invoke(listener, null);
 		}
 
 		private static void Until(Func<bool> Done)

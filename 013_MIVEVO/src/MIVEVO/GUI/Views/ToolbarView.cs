@@ -14,7 +14,20 @@ namespace MIVEVO.GUI.Views
         private readonly ToolStrip toolStrip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden };
         private readonly ToolStripTextBox filterBox = new ToolStripTextBox { ToolTipText = "Filter" };
 
-        public MIVEVO.GUI.Model.ApplicationModel StatusSource { get; set; }
+        private ToolStripButton installUpdate;
+        private MIVEVO.GUI.Model.ApplicationModel statusSource;
+
+        /// <summary>The install button is enabled while the update information names a newer version.</summary>
+        public MIVEVO.GUI.Model.ApplicationModel StatusSource
+        {
+            get { return statusSource; }
+            set
+            {
+                statusSource = value;
+                var info = value?.UpdateInfoFile;
+                if (info != null) info.PropertyChanged += (s, e) => installUpdate.Enabled = info.Exists && info.Newer;
+            }
+        }
 
         public ToolbarView()
         {
@@ -28,6 +41,8 @@ namespace MIVEVO.GUI.Views
             Add("Options", Resources.tooloptions, m => m.ApplicationOptionSettings = true);
             Add("Licence", Resources.HandHS, m => m.ApplicationShowLicenseDialog = true);
             Add("Check for update", Resources.Refresh, m => m.CheckForNewMSI = true);
+            installUpdate = Add("Install update", Resources.saveWeb, m => m.UpdateShowDialog = true);
+            installUpdate.Enabled = false;
             toolStrip.Items.Add(new ToolStripSeparator());
             Add("Help index", Resources.find, m => m.HelpIndex = true);
             Add("Help content", Resources.Help, m => m.HelpContent = true);
@@ -35,9 +50,11 @@ namespace MIVEVO.GUI.Views
             Controls.Add(toolStrip);
         }
 
-        private void Add(string text, Image image, Action<MIVEVO.GUI.Model.ApplicationModel> command)
+        private ToolStripButton Add(string text, Image image, Action<MIVEVO.GUI.Model.ApplicationModel> command)
         {
-            toolStrip.Items.Add(new ToolStripButton(text, image, (s, e) => Run(command)) { DisplayStyle = ToolStripItemDisplayStyle.ImageAndText });
+            var button = new ToolStripButton(text, image, (s, e) => Run(command)) { DisplayStyle = ToolStripItemDisplayStyle.ImageAndText };
+            toolStrip.Items.Add(button);
+            return button;
         }
 
         private void Run(Action<MIVEVO.GUI.Model.ApplicationModel> command)
