@@ -17,6 +17,9 @@ namespace MIVEVO.GUI.Logging
         public EventInfoView()
         {
             InitializeGUI();
+            // Mono paints no cell text in a row lower than the font's line (Verdana falls back to a
+            // taller font there).
+            EventGridView.RowTemplate.Height = Math.Max(EventGridView.RowTemplate.Height, EventGridView.RowsDefaultCellStyle.Font.Height + 6);
             if (DesignMode) return;
             eventLogObjectListView = new ObjectListView(EventCollector.GetEventLog("GUILogger"));
             eventLogObjectListView.Sort = "TimeStamp";
