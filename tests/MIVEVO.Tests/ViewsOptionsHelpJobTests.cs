@@ -115,6 +115,14 @@ namespace MIVEVO.Tests
 					Assert.Equal(a, ((GUI.BusinessObjects.UserFilterSetting)form.AppStatus.UserFiterSettingsBindingListBindingSource.Current).Name);
 					Assert.False(grid.Columns["Name"].Visible);
 					Assert.Single(grid.DataRows);
+
+					// Deleting a view: its row in the task pane's list, then the list menu's delete entry.
+					var views = DialogDriver.Get<Control>(MainWindow.Field<Control>(form, "TaskView"), "UserFilterView");
+					var rows = DialogDriver.Get<DataGridView>(views, "UserSettingsGridView");
+					rows.ClearSelection();
+					rows.Rows.Cast<DataGridViewRow>().First(r => ((GUI.BusinessObjects.UserFilterSetting)r.DataBoundItem).Name == b).Selected = true;
+					DialogDriver.Call(views, "OnMenuItemClick", rows, new ToolStripItemClickedEventArgs(DialogDriver.Get<ToolStripMenuItem>(views, "MenuDeleteEntry")));
+					Assert.DoesNotContain(form.AppStatus.UserFilterSettings, v => v.Name == b);
 				});
 			}
 			finally
@@ -164,6 +172,7 @@ namespace MIVEVO.Tests
 					});
 					form.AppStatus.ApplicationOptionSettings = true;
 					Assert.Equal(expected, shown);
+					Settings.Default.Reload();
 					Assert.Equal(next, Settings.Default.ColorSchema);
 					Assert.Equal(expected, MainWindow.Field<BSE.Windows.Forms.BasePanel>(form, "RightPanel").PanelColors.CaptionGradientBegin);
 				}
