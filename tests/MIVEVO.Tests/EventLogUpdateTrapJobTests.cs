@@ -26,7 +26,7 @@ namespace MIVEVO.Tests
 		[Fact]
 		public void GuiLogEventsShowInTheEventViewAndTheTrayAndDeleteEmptiesTheView()
 		{
-			MainWindow.Run(form =>
+			DialogDriver.KeepingSavedViews(() => MainWindow.Run(form =>
 			{
 				var view = MainWindow.Field<Control>(form, "eventInfoView1");
 				var grid = DialogDriver.Get<DataGridView>(view, "EventGridView");
@@ -68,7 +68,7 @@ namespace MIVEVO.Tests
 
 				icon.ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == "Close").PerformClick();
 				Assert.True(form.IsDisposed);
-			});
+			}));
 		}
 
 		[Fact]
@@ -89,7 +89,7 @@ namespace MIVEVO.Tests
 			string oldURL = Settings.Default.UpdateURL;
 			try
 			{
-				MainWindow.Run(form =>
+				DialogDriver.KeepingSavedViews(() => MainWindow.Run(form =>
 				{
 					Settings.Default.UpdateURL = url;
 					bool ended = false;
@@ -117,7 +117,7 @@ namespace MIVEVO.Tests
 					Assert.True(form.Updater.UpdateRunAfterExit);
 					Assert.True(form.IsDisposed);
 					Assert.Equal("{01234567-89AB-CDEF-0123-456789ABCDEF}", Registry.GetValue(form.Updater.UpdateInfoFile.RegKey, "ProductCode", ""));
-				});
+				}));
 			}
 			finally
 			{

@@ -43,6 +43,21 @@ namespace MIVEVO.Tests
 			Owner.GetType().GetMethod(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(Owner, Args);
 		}
 
+		/// <summary>Runs Body and puts the user's saved views back as they were (a closing window writes them).</summary>
+		public static void KeepingSavedViews(Action Body)
+		{
+			string file = Helper.Environment.UserDocuments("FilterSettings.xml");
+			string saved = File.Exists(file) ? File.ReadAllText(file) : null;
+			try
+			{
+				Body();
+			}
+			finally
+			{
+				if (saved == null) File.Delete(file); else File.WriteAllText(file, saved);
+			}
+		}
+
 		/// <summary>Devices in the window's list, on 127.0.0.2 and on.</summary>
 		public static void AddDevices(MainForm Form, int Count)
 		{
@@ -61,73 +76,73 @@ namespace MIVEVO.Tests
 		[Fact]
 		public void SavedViewGivesBackItsLayoutAndFilterAndIsRestoredAtStart()
 		{
-			string file = Helper.Environment.UserDocuments("FilterSettings.xml");
-			string saved = File.Exists(file) ? File.ReadAllText(file) : null;
 			string viewID = Settings.Default.FilterViewID;
 			string a = "view A " + Guid.NewGuid(), b = "view B " + Guid.NewGuid();
 			try
 			{
-				MainWindow.Run(form =>
+				DialogDriver.KeepingSavedViews(() =>
 				{
-					DialogDriver.AddDevices(form, 3);
-					MainWindow.Pump(300);
-					var grid = DialogDriver.Get<Controls.DGV.DataGridViewExtended>(MainWindow.Field<Control>(form, "MainGridView"), "myGridView");
-					var views = DialogDriver.Get<Control>(MainWindow.Field<Control>(form, "TaskView"), "UserFilterView");
-					Action<string> save = name =>
+					MainWindow.Run(form =>
 					{
-						DialogDriver.When<GUI.Dialogs.UserFilterSaveDialog>(d =>
+						DialogDriver.AddDevices(form, 3);
+						MainWindow.Pump(300);
+						var grid = DialogDriver.Get<Controls.DGV.DataGridViewExtended>(MainWindow.Field<Control>(form, "MainGridView"), "myGridView");
+						var views = DialogDriver.Get<Control>(MainWindow.Field<Control>(form, "TaskView"), "UserFilterView");
+						Action<string> save = name =>
 						{
-							DialogDriver.Get<ComboBox>(d, "nameBox").Text = name;
-							DialogDriver.Get<Button>(d, "okButton").PerformClick();
-						});
-						DialogDriver.Get<Button>(views, "SaveCurrentButton").PerformClick();
-					};
-					Action<bool, string> change = (nameShown, ipFilter) =>
-					{
-						grid.Columns["Name"].Visible = nameShown;
-						grid.FilterRow.FilterValueRow.Cells["IP"].Value = ipFilter;
-						grid.FilterRow.Apply();
+							DialogDriver.When<GUI.Dialogs.UserFilterSaveDialog>(d =>
+							{
+								DialogDriver.Get<ComboBox>(d, "nameBox").Text = name;
+								DialogDriver.Get<Button>(d, "okButton").PerformClick();
+							});
+							DialogDriver.Get<Button>(views, "SaveCurrentButton").PerformClick();
+						};
+						Action<bool, string> change = (nameShown, ipFilter) =>
+						{
+							grid.Columns["Name"].Visible = nameShown;
+							grid.FilterRow.FilterValueRow.Cells["IP"].Value = ipFilter;
+							grid.FilterRow.Apply();
+							MainWindow.Pump(100);
+						};
+
+						change(false, "127.0.0.3");
+						Assert.Single(grid.DataRows);
+						save(a);
+						change(true, "");
+						save(b);
+						Assert.Equal(3, grid.DataRows.Count);
+
+						// Picking view A in the grid's view box gives its layout and filter back.
+						var box = DialogDriver.Get<ComboBox>(MainWindow.Field<Control>(form, "MainGridView"), "UserViewBox");
+						box.SelectedIndex = form.AppStatus.UserFilterSettings.IndexOf(form.AppStatus.UserFilterSettings.First(v => v.Name == a));
 						MainWindow.Pump(100);
-					};
+						Assert.False(grid.Columns["Name"].Visible);
+						Assert.Equal("127.0.0.3", grid.FilterRow.FilterValueRow.Cells["IP"].Value);
+						Assert.Single(grid.DataRows);
+					});
+					// The list was written to FilterSettings.xml; a new window reads it and opens with the view chosen last.
+					MainWindow.Run(form =>
+					{
+						DialogDriver.AddDevices(form, 3);
+						MainWindow.Pump(300);
+						var grid = DialogDriver.Get<Controls.DGV.DataGridViewExtended>(MainWindow.Field<Control>(form, "MainGridView"), "myGridView");
+						Assert.Contains(form.AppStatus.UserFilterSettings, v => v.Name == b);
+						Assert.Equal(a, ((GUI.BusinessObjects.UserFilterSetting)form.AppStatus.UserFiterSettingsBindingListBindingSource.Current).Name);
+						Assert.False(grid.Columns["Name"].Visible);
+						Assert.Single(grid.DataRows);
 
-					change(false, "127.0.0.3");
-					Assert.Single(grid.DataRows);
-					save(a);
-					change(true, "");
-					save(b);
-					Assert.Equal(3, grid.DataRows.Count);
-
-					// Picking view A in the grid's view box gives its layout and filter back.
-					var box = DialogDriver.Get<ComboBox>(MainWindow.Field<Control>(form, "MainGridView"), "UserViewBox");
-					box.SelectedIndex = form.AppStatus.UserFilterSettings.IndexOf(form.AppStatus.UserFilterSettings.First(v => v.Name == a));
-					MainWindow.Pump(100);
-					Assert.False(grid.Columns["Name"].Visible);
-					Assert.Equal("127.0.0.3", grid.FilterRow.FilterValueRow.Cells["IP"].Value);
-					Assert.Single(grid.DataRows);
-				});
-				// The list was written to FilterSettings.xml; a new window reads it and opens with the view chosen last.
-				MainWindow.Run(form =>
-				{
-					DialogDriver.AddDevices(form, 3);
-					MainWindow.Pump(300);
-					var grid = DialogDriver.Get<Controls.DGV.DataGridViewExtended>(MainWindow.Field<Control>(form, "MainGridView"), "myGridView");
-					Assert.Contains(form.AppStatus.UserFilterSettings, v => v.Name == b);
-					Assert.Equal(a, ((GUI.BusinessObjects.UserFilterSetting)form.AppStatus.UserFiterSettingsBindingListBindingSource.Current).Name);
-					Assert.False(grid.Columns["Name"].Visible);
-					Assert.Single(grid.DataRows);
-
-					// Deleting a view: its row in the task pane's list, then the list menu's delete entry.
-					var views = DialogDriver.Get<Control>(MainWindow.Field<Control>(form, "TaskView"), "UserFilterView");
-					var rows = DialogDriver.Get<DataGridView>(views, "UserSettingsGridView");
-					rows.ClearSelection();
-					rows.Rows.Cast<DataGridViewRow>().First(r => ((GUI.BusinessObjects.UserFilterSetting)r.DataBoundItem).Name == b).Selected = true;
-					DialogDriver.Call(views, "OnMenuItemClick", rows, new ToolStripItemClickedEventArgs(DialogDriver.Get<ToolStripMenuItem>(views, "MenuDeleteEntry")));
-					Assert.DoesNotContain(form.AppStatus.UserFilterSettings, v => v.Name == b);
+						// Deleting a view: its row in the task pane's list, then the list menu's delete entry.
+						var views = DialogDriver.Get<Control>(MainWindow.Field<Control>(form, "TaskView"), "UserFilterView");
+						var rows = DialogDriver.Get<DataGridView>(views, "UserSettingsGridView");
+						rows.ClearSelection();
+						rows.Rows.Cast<DataGridViewRow>().First(r => ((GUI.BusinessObjects.UserFilterSetting)r.DataBoundItem).Name == b).Selected = true;
+						DialogDriver.Call(views, "OnMenuItemClick", rows, new ToolStripItemClickedEventArgs(DialogDriver.Get<ToolStripMenuItem>(views, "MenuDeleteEntry")));
+						Assert.DoesNotContain(form.AppStatus.UserFilterSettings, v => v.Name == b);
+					});
 				});
 			}
 			finally
 			{
-				if (saved == null) File.Delete(file); else File.WriteAllText(file, saved);
 				Settings.Default.FilterViewID = viewID;
 				Settings.Default.Save();
 			}
