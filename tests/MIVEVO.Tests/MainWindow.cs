@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -49,13 +50,24 @@ namespace MIVEVO.Tests
 				MainForm form = null;
 				try
 				{
+					// Mono sends every WindowsFormsSynchronizationContext.Post to one static control, made
+					// on the first thread that made a control; a program has one UI thread, a test process
+					// one per window, so each window's thread takes that control over.
+					System.Runtime.CompilerServices.RuntimeHelpers.RunClassConstructor(typeof(WindowsFormsSynchronizationContext).TypeHandle);
+					var invoke = new Control();
+					invoke.CreateControl();
+					typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, invoke);
 					Xunit.Assert.NotNull(DataFolder.Root);
 					form = new MainForm();
 					// Behind the check: the window's Load step (licence and disclaimer) is where the
 					// check runs; the test takes over after it, with the device count a licence gives.
 					form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "MainForm_Load");
-					MIVEVO.GUI.Dialogs.SplashScreen.HideSplash();
 					Device.AbstractDeviceBindingList.ForegroundIndex = 100;
+					// Load begins by closing the splash; left open, its message loop on another thread
+					// takes X events the window waits for (Mono hangs scrolling a grid).
+					Until(() => Application.OpenForms.OfType<BSE.Setup.SplashScreenForm>().Any(f => f.IsHandleCreated));
+					GUI.Dialogs.SplashScreen.HideSplash();
+					Until(() => !Application.OpenForms.OfType<BSE.Setup.SplashScreenForm>().Any());
 					Step(form, "InitializeApplication");
 					Application.DoEvents();
 					// For a look at the window (a screenshot): MIVEVO_TEST_PAUSE=<ms>.
@@ -68,6 +80,9 @@ namespace MIVEVO.Tests
 				}
 				finally
 				{
+					// The window's trap listener holds UDP 162 until its process ends; a test process
+					// builds many windows, so each one's is stopped here.
+					if (form != null) StopTrapListener(Field<object>(form, "controllers"));
 					// Closed the way the program closes (the tray icon goes, the pools stop), with
 					// nothing left to ask about.
 					if (form != null && !form.IsDisposed)
@@ -89,6 +104,21 @@ namespace MIVEVO.Tests
 		public static T Field<T>(MainForm Form, string Name)
 		{
 			return (T)typeof(MainForm).GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Form);
+		}
+
+		private static void StopTrapListener(object Controllers)
+		{
+			object snmp = Controllers.GetType().GetField("SnmpController").GetValue(Controllers);
+			object listener = snmp?.GetType().GetField("_listener", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(snmp);
+			listener?.GetType().GetMethod("Stop").Invoke(listener, null);
+		}
+
+		private static void Until(Func<bool> Done)
+		{
+			for (var end = DateTime.Now.AddSeconds(10); !Done() && DateTime.Now < end; )
+			{
+				Thread.Sleep(20);
+			}
 		}
 
 		/// <summary>Lets the window handle what is queued for it for a while.</summary>
