@@ -27,6 +27,12 @@ namespace MIVEVO.Tests
 					// check runs; the test takes over after it, with the device count a licence gives.
 					form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "MainForm_Load");
 					Device.AbstractDeviceBindingList.ForegroundIndex = 100;
+					// The Load step also hides the splash: left open, its window thread takes X events
+					// that the window's modal dialogs wait for under Mono.
+					var splash = typeof(MIVEVO.GUI.Dialogs.SplashScreen).GetField("form", BindingFlags.Static | BindingFlags.NonPublic);
+					for (int i = 0; i < 200 && !(splash.GetValue(null) is Form s && s.IsHandleCreated); i++) Thread.Sleep(20);
+					MIVEVO.GUI.Dialogs.SplashScreen.HideSplash();
+					for (int i = 0; i < 200 && !((Form)splash.GetValue(null)).IsDisposed; i++) Thread.Sleep(20);
 					Step(form, "InitializeApplication");
 					Application.DoEvents();
 					// For a look at the window (a screenshot): MIVEVO_TEST_PAUSE=<ms>.
@@ -65,6 +71,8 @@ namespace MIVEVO.Tests
 			while (DateTime.Now < end)
 			{
 				Application.DoEvents();
+				// Mono's DoEvents raises no Idle, where the grid hands its selection to the list.
+				Application.RaiseIdle(EventArgs.Empty);
 				Thread.Sleep(20);
 			}
 		}

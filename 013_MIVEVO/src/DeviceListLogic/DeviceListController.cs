@@ -176,12 +176,14 @@ private void OnDeleteSelected ()
 {
 	logger.Info("DeviceList:Delete", statusSource.DeviceList.Selection.Count);
 	// Each device is published through DeviceListDeletedDevice before it is removed.
-	for (int index = 0; index < statusSource.DeviceList.Selection.Count; index++)
+	// Removing a device also takes it out of the selection, so a copy of the selection is walked.
+	var selection = new System.Collections.Generic.List<AbstractDevice>(statusSource.DeviceList.Selection);
+	for (int index = 0; index < selection.Count; index++)
 	{
 		statusSource.DeviceListDeletedDevice = 
-			statusSource.DeviceList.Selection[index];
+			selection[index];
 		statusSource.DeviceList.Remove(
-			statusSource.DeviceList.Selection[index]);
+			selection[index]);
 	}
 }
 private void OnClear ()
