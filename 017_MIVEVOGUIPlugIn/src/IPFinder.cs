@@ -96,7 +96,9 @@ namespace MIVEVO.GUI.PlugIn
                         // Lets this socket bind even when another socket already uses the same
                         // local address.
                         Sock.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, 1);
-                        Sock.SetSocketOption(SocketOptionLevel.Udp, SocketOptionName.Debug, 1);
+                        // Mono knows no UDP-level option 1 (UDP_NOCHECKSUM on Windows) and throws; the
+                        // search works without it.
+                        try { Sock.SetSocketOption(SocketOptionLevel.Udp, SocketOptionName.Debug, 1); } catch (SocketException) { }
                         Sock.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastTimeToLive, 1);
                         // Port 0 lets the system pick a free local port for each interface.
                         var ip = new IPEndPoint(srcip, 0);

@@ -23,6 +23,11 @@ namespace MIVEVO.Tests
 				{
 					Xunit.Assert.NotNull(DataFolder.Root);
 					form = new MainForm();
+					// Mono's WindowsFormsSynchronizationContext posts through one control made on the first
+					// window thread; each test's window thread gets its own, or posts to it are lost.
+					var invoker = new Control();
+					invoker.CreateControl();
+					typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic)?.SetValue(null, invoker);
 					// Behind the check: the window's Load step (licence and disclaimer) is where the
 					// check runs; the test takes over after it, with the device count a licence gives.
 					form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "MainForm_Load");
@@ -45,6 +50,14 @@ namespace MIVEVO.Tests
 				}
 				finally
 				{
+					// Ended as the window's close ends it: the plug-in pool stops; the tray icon (no
+					// component of the form) goes now, not in a finalizer once this thread is gone.
+					var tray = form == null ? null : Field<NotifyAreaController>(form, "trayIconView");
+					if (tray != null)
+					{
+						form.AppStatus.ApplicationClosed = true;
+						((IDisposable)typeof(NotifyAreaController).GetField("notifyIcon", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(tray)).Dispose();
+					}
 					form?.Dispose();
 				}
 			});

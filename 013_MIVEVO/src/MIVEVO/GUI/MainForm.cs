@@ -30,6 +30,7 @@ namespace MIVEVO.GUI
 		ControllerSet controllers;
 		HelpView helpForm;
 		NotifyAreaController trayIconView;
+		Discovery.Discover discoverDialog;
 		MIVEVO.Logger logger;
 		Dialogs.DialogHost dialogHost;
 
@@ -433,6 +434,8 @@ namespace MIVEVO.GUI
 		{
 			helpForm = new HelpView();
 			trayIconView = new NotifyAreaController(this);
+			// Opens itself (modal) when the task pane's "search network" sets DeviceListDiscover.
+			discoverDialog = new Discovery.Discover(AppStatus);
 
 			StatusView.StatusSource = AppStatus;
 			TaskView.StatusSource = AppStatus;
