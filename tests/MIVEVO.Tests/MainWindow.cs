@@ -128,6 +128,8 @@ namespace MIVEVO.Tests
 			while (DateTime.Now < end)
 			{
 				Application.DoEvents();
+				// Mono's DoEvents raises no Idle, where the grid hands its selection to the list.
+				Application.RaiseIdle(EventArgs.Empty);
 				Thread.Sleep(20);
 			}
 		}
