@@ -20,6 +20,9 @@ public class FirmwareDepot : IFirmwareDepot, INotifyPropertyChanged
 {
     public event PropertyChangedEventHandler PropertyChanged;
 
+    /// <summary>Raised with PropertyChanged: Mono's data binding follows a property through its Changed event only.</summary>
+    public event EventHandler isValidChanged;
+
     public BindingList<FirmwareInfo> Content { get; } = new BindingList<FirmwareInfo>();
 
     public string FirmwareFolder => MIVEVO.Helper.Environment.FirmwareFolder;
@@ -46,6 +49,7 @@ public class FirmwareDepot : IFirmwareDepot, INotifyPropertyChanged
         }
         isValid = Content.Count > 0 && Content.All(f => f.Status == "");
         PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("isValid"));
+        isValidChanged?.Invoke(this, EventArgs.Empty);
     }
 
     public void AddFile(string Filename)

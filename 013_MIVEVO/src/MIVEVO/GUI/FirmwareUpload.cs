@@ -49,7 +49,8 @@ namespace MIVEVO.GUI
 
             // The start button caption follows the checkbox: "Start timer" when checked, "Start"
             // otherwise.
-            Binding p = new System.Windows.Forms.Binding("Text", timedLoadCheckBox, "Checked"); var a = p; a.Format += FormatStartButtonText; startButton.DataBindings.Add(p);
+            // One way only: under Mono closing validates every control, and the caption read back as a bool cancels the close.
+            Binding p = new System.Windows.Forms.Binding("Text", timedLoadCheckBox, "Checked"); var a = p; a.Format += FormatStartButtonText; a.DataSourceUpdateMode = DataSourceUpdateMode.Never; startButton.DataBindings.Add(p);
             // The date picker can be used only when a timed upload is chosen.
             p = new System.Windows.Forms.Binding("Enabled", timedLoadCheckBox, "Checked"); myDateTimePicker.DataBindings.Add(p);
             // MinDate is fixed at this moment. The ValueChanged handler and the start click
