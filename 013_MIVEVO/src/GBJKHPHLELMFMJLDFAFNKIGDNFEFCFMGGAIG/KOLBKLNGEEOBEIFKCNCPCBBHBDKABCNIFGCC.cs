@@ -138,7 +138,8 @@ namespace GBJKHPHLELMFMJLDFAFNKIGDNFEFCFMGGAIG
             {
                 myLogger.Info("Parameter:Edit", myModel.DeviceList.Selection[0].IP.ToString());
 
-                _oSmartThreadPool.QueueWorkItem(new Amib.Threading.Action(cm.ShowConfigPage));
+                // On the window's thread (the menu's wait cursor covers the download): the edit dialog needs its message loop.
+                cm.ShowConfigPage();
             }
         }
 

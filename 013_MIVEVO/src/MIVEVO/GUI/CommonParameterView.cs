@@ -71,6 +71,11 @@ namespace MIVEVO.GUI
 		}
 		void Selection_ListChanged(object e, ListChangedEventArgs m)
 		{
+			// ConfigLoaded changes on the managers' threads; the timer starts only on the view's thread.
+			if (InvokeRequired) {
+				BeginInvoke(new ListChangedEventHandler(Selection_ListChanged), e, m);
+				return;
+			}
 			// Only structural list changes and a change of ConfigLoaded trigger a rebuild. Other
 			// item changes are ignored.
 			if (m.ListChangedType == ListChangedType.ItemAdded ||
