@@ -121,6 +121,46 @@ namespace MIVEVO.Tests
 			}
 		}
 
+		/// <summary>A private field of one of the window's parts (a view, a dialog).</summary>
+		public static T Part<T>(object Owner, string Name)
+		{
+			return (T)Owner.GetType().GetField(Name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Owner);
+		}
+
+		/// <summary>
+		/// Runs Open (which shows a modal dialog of type T and returns when it closes) and, once the
+		/// dialog is up, Body on the window's thread inside the dialog's loop; Body closes the dialog.
+		/// A failure in Body disposes the dialog and is thrown here.
+		/// </summary>
+		public static void OnDialog<T>(System.Action Open, Action<T> Body) where T : Form
+		{
+			Exception failure = null;
+			var timer = new System.Windows.Forms.Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				var dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
+				if (dialog == null) return;
+				timer.Stop();
+				try { Body(dialog); }
+				catch (Exception ex) { failure = ex; dialog.Dispose(); }
+			};
+			timer.Start();
+			Open();
+			timer.Dispose();
+			if (failure != null) throw new Exception("Dialog " + typeof(T).Name + ": " + failure.Message, failure);
+		}
+
+		/// <summary>Lets the window work until Done holds (false after Seconds).</summary>
+		public static bool PumpUntil(Func<bool> Done, int Seconds = 30)
+		{
+			var end = DateTime.Now.AddSeconds(Seconds);
+			while (!Done() && DateTime.Now < end)
+			{
+				Pump(50);
+			}
+			return Done();
+		}
+
 		/// <summary>Lets the window handle what is queued for it for a while.</summary>
 		public static void Pump(int Milliseconds)
 		{
