@@ -199,7 +199,7 @@ namespace MIVEVO.Tests
 		}
 
 		[Fact]
-		public void SetIPAndResetReachTheSelectedSwitch()
+		public void DeviceCommandsReachTheSelectedSwitch()
 		{
 			using (var switches = new StandInSwitches(StandIn(0x41)))
 			{
@@ -218,6 +218,10 @@ namespace MIVEVO.Tests
 					Modal.MessageBox(DialogResult.Yes);
 					status.DeviceListSelectedReset = true;
 					WaitFor(switches, 0x41, "warm_restarts", "1");
+
+					device.Location = "rack-41";
+					status.DeviceListSelectedSNMPCleanUp = true;
+					Assert.Equal("", device.Location);
 				});
 			}
 		}

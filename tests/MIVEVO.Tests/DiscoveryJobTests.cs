@@ -73,7 +73,7 @@ namespace MIVEVO.Tests
 					MainWindow.Pump(500);
 					Assert.Equal(new[] { "127.0.0.81", "127.0.0.83", "127.0.1.87", "127.0.1.89" }, Addresses(form));
 					var found = list.Where(d => d.IP.ToString().StartsWith("127.0.0.8")).ToList();
-					Assert.All(found, d => Assert.Equal("ISABEL1000web", d.DeviceType));
+					Assert.All(found, d => Assert.Equal("ISABEL1000web 1.00", d.DeviceType + " " + d.Version));
 					Assert.All(found, d => Assert.IsType<MIVEVO.Devices.ISABEL1000I1G.Manager>(d.Manager));
 					Assert.IsType<MIVEVO.Devices.UnknownDevice.Manager>(list[0].Manager);
 

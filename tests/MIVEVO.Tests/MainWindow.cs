@@ -35,9 +35,9 @@ namespace MIVEVO.Tests
 					// The Load step also hides the splash: left open, its window thread takes X events
 					// that the window's modal dialogs wait for under Mono.
 					var splash = typeof(MIVEVO.GUI.Dialogs.SplashScreen).GetField("form", BindingFlags.Static | BindingFlags.NonPublic);
-					for (int i = 0; i < 200 && !(splash.GetValue(null) is Form s && s.IsHandleCreated); i++) Thread.Sleep(20);
+					for (int i = 0; i < 1000 && !(splash.GetValue(null) is Form s && s.IsHandleCreated); i++) Thread.Sleep(20);
 					MIVEVO.GUI.Dialogs.SplashScreen.HideSplash();
-					for (int i = 0; i < 200 && !((Form)splash.GetValue(null)).IsDisposed; i++) Thread.Sleep(20);
+					for (int i = 0; i < 1000 && !((Form)splash.GetValue(null)).IsDisposed; i++) Thread.Sleep(20);
 					Step(form, "InitializeApplication");
 					Application.DoEvents();
 					// For a look at the window (a screenshot): MIVEVO_TEST_PAUSE=<ms>.
