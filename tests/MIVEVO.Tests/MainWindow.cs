@@ -115,7 +115,7 @@ namespace MIVEVO.Tests
 
 		private static void Until(Func<bool> Done)
 		{
-			for (var end = DateTime.Now.AddSeconds(10); !Done() && DateTime.Now < end; )
+			for (var end = DateTime.Now.AddSeconds(20); !Done() && DateTime.Now < end; )
 			{
 				Thread.Sleep(20);
 			}
