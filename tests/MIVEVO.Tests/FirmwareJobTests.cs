@@ -131,9 +131,10 @@ namespace MIVEVO.Tests
 					Assert.Equal(AbstractDevice.StatusValues.empty.ToString(), devices[1].Status);
 					Assert.Equal("0", standIn.Dump("127.0.0.72")["software_updates"]);
 					Assert.Equal("0", standIn.Dump("127.0.0.73")["firmware_uploads"]);
+					// Put back before the window closes, which saves the settings.
+					MIVEVO.GUI.Properties.Settings.Default.ThreadCountUpload = threads;
 				}));
 			}
-			MIVEVO.GUI.Properties.Settings.Default.ThreadCountUpload = threads;
 		}
 	}
 }
