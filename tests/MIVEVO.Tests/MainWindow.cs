@@ -63,11 +63,8 @@ namespace MIVEVO.Tests
 					// check runs; the test takes over after it, with the device count a licence gives.
 					form.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "MainForm_Load");
 					Device.AbstractDeviceBindingList.ForegroundIndex = 100;
-					// Load begins by closing the splash; left open, its message loop on another thread
-					// takes X events the window waits for (Mono hangs scrolling a grid).
-					Until(() => Application.OpenForms.OfType<BSE.Setup.SplashScreenForm>().Any(f => f.IsHandleCreated));
+					// As Load does: the splash is hidden, then the startup timer's step runs.
 					GUI.Dialogs.SplashScreen.HideSplash();
-					Until(() => !Application.OpenForms.OfType<BSE.Setup.SplashScreenForm>().Any());
 					Step(form, "InitializeApplication");
 					Application.DoEvents();
 					// For a look at the window (a screenshot): MIVEVO_TEST_PAUSE=<ms>.
@@ -111,14 +108,6 @@ namespace MIVEVO.Tests
 			object snmp = Controllers.GetType().GetField("SnmpController").GetValue(Controllers);
 			object listener = snmp?.GetType().GetField("_listener", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(snmp);
 			listener?.GetType().GetMethod("Stop").Invoke(listener, null);
-		}
-
-		private static void Until(Func<bool> Done)
-		{
-			for (var end = DateTime.Now.AddSeconds(20); !Done() && DateTime.Now < end; )
-			{
-				Thread.Sleep(20);
-			}
 		}
 
 		/// <summary>A private field of one of the window's parts (a view, a dialog).</summary>

@@ -2,21 +2,29 @@ namespace MIVEVO.GUI.Dialogs
 {
     /// <summary>
     /// The start-up splash (BSE.Setup.SplashScreenForm) as one static window: RunSplash runs it on
-    /// the calling thread, HideSplash closes it for good, SetStatus and ShowSplash reach it while it
-    /// is open.
+    /// the calling thread, HideSplash closes it for good and returns once its loop has ended, SetStatus
+    /// and ShowSplash reach it while it is open.
     /// </summary>
     internal static class SplashScreen
     {
         private static BSE.Setup.SplashScreenForm form;
         private static volatile bool hidden;
+        private static readonly System.Threading.ManualResetEvent ended = new System.Threading.ManualResetEvent(false);
 
         public static void RunSplash()
         {
-            var splash = new BSE.Setup.SplashScreenForm();
-            // Hidden before its window came up: it closes as soon as it shows.
-            splash.Load += (s, e) => { if (hidden) splash.Close_SplashScreen(); };
-            form = splash;
-            if (!hidden) splash.Show_SplashScreen();
+            try
+            {
+                var splash = new BSE.Setup.SplashScreenForm();
+                // Hidden before its window came up: it closes as soon as it shows.
+                splash.Load += (s, e) => { if (hidden) splash.Close_SplashScreen(); };
+                form = splash;
+                if (!hidden) splash.Show_SplashScreen();
+            }
+            finally
+            {
+                ended.Set();
+            }
         }
 
         private static BSE.Setup.SplashScreenForm Open
@@ -38,6 +46,10 @@ namespace MIVEVO.GUI.Dialogs
             hidden = true;
             var splash = form;
             if (splash != null && splash.IsHandleCreated) splash.Close_SplashScreen();
+            // Mono's Windows Forms shares one X connection between the splash's thread and the
+            // window's: a window laid out while the splash's loop still reads X events can wait for
+            // its expose event for ever, so the caller goes on only once that loop has ended.
+            ended.WaitOne();
         }
 
         public static void ShowSplash()
