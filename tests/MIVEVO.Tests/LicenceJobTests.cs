@@ -36,6 +36,28 @@ namespace MIVEVO.Tests
 		}
 
 		[Fact]
+		public void DialogOkAndCaptionFollowTheLicence()
+		{
+			MainWindow.Run(form =>
+			{
+				var licence = MIVEVO.GUI.License.Instance();
+				MainWindow.OnDialog<dradaTia.enNetConfigurator.GUI.LicenseDialog>(() => form.AppStatus.ApplicationShowLicenseDialog = true, dialog =>
+				{
+					var ok = MainWindow.Part<Button>(dialog, "OkayButton");
+					var caption = MainWindow.Part<Control>(dialog, "BackPanel");
+					// As recalcLicense sets it for a code that checks out.
+					typeof(MIVEVO.GUI.License).GetProperty("Valid").SetValue(licence, true);
+					Assert.True(ok.Enabled);
+					Assert.Equal(licence.LicenseString, caption.Text);
+					MainWindow.Part<TextBox>(dialog, "KeyBox").Text = "80FFFFFFFF0";
+					Assert.False(ok.Enabled);
+					Assert.Equal(StringPool.GetString("License:NOK"), caption.Text);
+					dialog.DialogResult = DialogResult.Cancel;
+				});
+			});
+		}
+
+		[Fact]
 		public void WrongAndMalformedCodesLeaveTheLicenceInvalid()
 		{
 			Assert.NotNull(DataFolder.Root);

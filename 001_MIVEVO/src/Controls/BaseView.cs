@@ -69,7 +69,7 @@ namespace MIVEVO.Controls
 		/// Reads the value again whenever the source announces DataMember (Mono's bindings do not follow
 		/// INotifyPropertyChanged of a plain object). The handler drops itself once the binding is gone.
 		/// </summary>
-		private static void FollowSource(Control aControl, Binding aBinding, INotifyPropertyChanged Source, string DataMember)
+		public static void FollowSource(Control aControl, Binding aBinding, INotifyPropertyChanged Source, string DataMember)
 		{
 			if (Source == null)
 			{

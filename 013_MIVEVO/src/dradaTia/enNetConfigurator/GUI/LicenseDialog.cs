@@ -59,9 +59,10 @@ namespace dradaTia.enNetConfigurator.GUI
 			{
 				LicenseManager.RequestData.LicenseCode = KeyBox.Text;
 			};
-			BackPanel.DataBindings.Add("Text", LicenseManager, "LicenseString");
-			// OK stays disabled until the manager reports a valid licence.
-			OkayButton.DataBindings.Add("Enabled", LicenseManager, "Valid");
+			// Both follow the licence's changes (Mono's bindings do not follow INotifyPropertyChanged
+			// of a plain object). OK stays disabled until the manager reports a valid licence.
+			MIVEVO.Controls.BaseView.FollowSource(BackPanel, BackPanel.DataBindings.Add("Text", LicenseManager, "LicenseString"), LicenseManager, "LicenseString");
+			MIVEVO.Controls.BaseView.FollowSource(OkayButton, OkayButton.DataBindings.Add("Enabled", LicenseManager, "Valid"), LicenseManager, "Valid");
 			toolTip.SetToolTip(EULAButton, StringPool.GetString("GUI", "EULA"));
 			AddBinding(NameBox, "Text", LicenseManager.RequestData, "Name");
 			AddBinding(CompanyBox, "Text", LicenseManager.RequestData, "Company");
