@@ -43,10 +43,6 @@ public class FirmwareDepot : IFirmwareDepot, INotifyPropertyChanged
         {
             Content.Add(new FirmwareInfo(file, types.FirstOrDefault(t => Path.GetFileName(file).StartsWith(t.FirmwareID, StringComparison.OrdinalIgnoreCase))));
         }
-        foreach (var duplicate in Content.Where(f => f.Status == "").GroupBy(f => f.DeviceType).Where(g => g.Count() > 1).SelectMany(g => g))
-        {
-            duplicate.Status = "more than one firmware for this device type";
-        }
         isValid = Content.Count > 0 && Content.All(f => f.Status == "");
         PropertyChanged?.Invoke(this, new PropertyChangedEventArgs("isValid"));
         isValidChanged?.Invoke(this, EventArgs.Empty);

@@ -110,6 +110,12 @@ namespace MIVEVO.Tests
 					form.AppStatus.CheckForNewMSI = true;
 					Assert.True(info.Newer && install.Enabled);
 					Assert.Equal(new[] { "2.0.9", "2.1.0", package }, new[] { info.CurrentVersion, info.NewVersion, info.MSIPackage });
+					// The same version installed again: the next check finds nothing newer; then the older one again.
+					Registry.SetValue(key, "Version", "2.1.0");
+					form.AppStatus.CheckForNewMSI = true;
+					Assert.False(info.Newer || install.Enabled);
+					Registry.SetValue(key, "Version", "2.0.9");
+					form.AppStatus.CheckForNewMSI = true;
 
 					// OK in the update dialog: the updater runs after the window has closed.
 					DialogDriver.When<GUI.Update.UpdateDialog>(d => ((Button)d.AcceptButton).PerformClick());

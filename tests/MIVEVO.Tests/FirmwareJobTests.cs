@@ -69,6 +69,7 @@ namespace MIVEVO.Tests
 
 				form.AppStatus.FirmwareDepot.AddFile(FirmwareFile("other-" + id + ".wrp"));
 				Assert.False(form.AppStatus.FirmwareDepot.isValid);
+				Assert.Contains("other-" + id + ".wrp", MainWindow.Part<TreeView>(view, "firmwareTree").Nodes.Cast<TreeNode>().Select(n => n.Text));
 				Assert.Equal("ung\u00fcltig", MainWindow.Part<Label>(view, "validLabel").Text);
 
 				// "Firmware update" on an invalid depot shows the depot panel instead of the dialog.
@@ -76,6 +77,21 @@ namespace MIVEVO.Tests
 				Assert.False(MainWindow.Part<BSE.Windows.Forms.XPanderPanel>(taskView, "FirmwareDepotPanel").Expand);
 				form.AppStatus.DeviceListSelectedFirmwareUpdate = true;
 				Assert.True(MainWindow.Part<BSE.Windows.Forms.XPanderPanel>(taskView, "FirmwareDepotPanel").Expand);
+			}));
+		}
+
+		[Fact]
+		public void AddingAFileFromTheDepotFolderIsRefusedAndLeavesItIntact()
+		{
+			MainWindow.Run(form => WithFirmware(form, id =>
+			{
+				string file = Path.Combine(DataFolder.Root, "Firmware", "ISABEL1000web-" + id + ".wrp");
+				long length = new FileInfo(file).Length;
+				Modal.File(file);
+				Modal.MessageBox(DialogResult.OK);
+				DialogDriver.Call(MainWindow.Part<FirmwareDepotView>(MainWindow.Field<TaskView>(form, "TaskView"), "FirmwareDepotView"), "AddFirmware");
+				Assert.Equal(length, new FileInfo(file).Length);
+				Assert.True(form.AppStatus.FirmwareDepot.isValid);
 			}));
 		}
 

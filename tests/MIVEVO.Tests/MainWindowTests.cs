@@ -27,6 +27,27 @@ namespace MIVEVO.Tests
 		}
 
 		[Fact]
+		public void HandleReCreatedAsTheTrayDoesLeavesOneStartUp()
+		{
+			MainWindow.Run(form =>
+			{
+				// The window's own Load step (MainWindow.Run takes it off and starts up behind the check).
+				form.Load += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), form, "MainForm_Load");
+				int loads = 0;
+				form.Load += (s, e) => loads++;
+				bool asked = false;
+				DialogDriver.When<dradaTia.enNetConfigurator.GUI.LicenseDialog>(d => { asked = true; d.DialogResult = DialogResult.Cancel; });
+				// Minimising to the tray takes the window off the taskbar: Mono re-creates its handle and raises Load.
+				form.ShowInTaskbar = false;
+				MainWindow.Pump(500);
+				// A second start-up would check the licence again (here: ask, and close the window on Cancel).
+				Assert.Equal(1, loads);
+				Assert.False(asked);
+				Assert.False(form.IsDisposed);
+			});
+		}
+
+		[Fact]
 		public void ColourSchemeRecoloursThePanels()
 		{
 			MainWindow.Run(form =>

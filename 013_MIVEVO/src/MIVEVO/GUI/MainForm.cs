@@ -336,6 +336,13 @@ namespace MIVEVO.GUI
 		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		void MainForm_Load(object sender, System.EventArgs args)
 		{
+			// Mono re-creates the window's handle when ShowInTaskbar changes (minimising to the tray)
+			// and raises Load again: once the start-up has made the device list, it does not run again.
+			if (AppStatus.DeviceList != null)
+			{
+				return;
+			}
+
 			// The splash is hidden while the licence and disclaimer dialogs may be shown;
 			// InitializeApplication shows it again.
 			Dialogs.SplashScreen.HideSplash();

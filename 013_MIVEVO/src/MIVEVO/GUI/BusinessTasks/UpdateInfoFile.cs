@@ -186,10 +186,7 @@ File: {2}", CurrentVersion, RegKey, UpdateInfoFilename);
             }
             // Dots are removed and the rest compared as integers, e.g. "2.1.3" gives 213;
             // non-numeric text throws FormatException and too many digits throw OverflowException.
-            if (int.Parse(NewVersion.Replace(".", "")) > int.Parse(CurrentVersion.Replace(".", "")))
-            {
-                Newer = true;
-            }
+            Newer = int.Parse(NewVersion.Replace(".", "")) > int.Parse(CurrentVersion.Replace(".", ""));
             // Set last, so Exists becomes true only when the whole check succeeded and Newer
             // already holds its value.
             Exists = true;

@@ -86,7 +86,8 @@ namespace MIVEVO.GUI.Views {
             firmwareTree.Nodes.Clear();
             for (int i = 0; i < statusSource.FirmwareDepot.Content.Count; i++) {
                 IFirmwareInfo firmwareInfo = statusSource.FirmwareDepot.Content[i];
-                TreeNode treenode = new TreeNode(firmwareInfo.DeviceType);
+                // A file that fits no device type has none: it shows by its file name, as the config depot's tree shows files.
+                TreeNode treenode = new TreeNode(firmwareInfo.DeviceType == string.Empty ? firmwareInfo.FileName : firmwareInfo.DeviceType);
                 treenode.Nodes.Add(string.Format("Version:   {0}", firmwareInfo.VersionString));
                 treenode.Nodes.Add(string.Format("Created:   {0}", firmwareInfo.CreateTime));
                 treenode.Nodes.Add(string.Format("Filename:  {0}", firmwareInfo.FullFileName));
@@ -150,8 +151,9 @@ namespace MIVEVO.GUI.Views {
             if (openFileDialog.ShowDialog() != DialogResult.OK)
                 return;
             // A file picked from the depot folder itself is refused. The check is an exact,
-            // case-sensitive string match of the directory path.
-            if (new FileInfo(openFileDialog.FileName).Directory.ToString() == statusSource.FirmwareDepot.FirmwareFolder) {
+            // case-sensitive string match of the directory path; GetFullPath turns the folder's "\"
+            // into "/" under Mono (MONO_IOMAP), as the picked file's folder has it.
+            if (new FileInfo(openFileDialog.FileName).Directory.ToString() == Path.GetFullPath(statusSource.FirmwareDepot.FirmwareFolder)) {
                 MessageBox.Show("Dieser Ordner ist als Quelle nicht zul\x00e4ssig!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand); 
                 return;
             }
