@@ -96,6 +96,11 @@ namespace MIVEVO.Controls.DGV
                 int h = mCheckedListBox.Items.Count * 16 + 7;
                 mCheckedListBox.Height = (h < MaxHeight) ? h : MaxHeight;
                 mCheckedListBox.Width = Width;
+                // Under Mono the host (and the popup with it) keeps the list's first size, 5 rows,
+                // and places the grown list above its top: the host is sized to the list and the
+                // list put back at the host's place.
+                mPopup.Items[0].Size = mCheckedListBox.Size;
+                mCheckedListBox.Location = mPopup.Items[0].Bounds.Location;
 
                 mPopup.Show(myGridView.PointToScreen(new Point(e.X, e.Y)));
 

@@ -71,6 +71,13 @@ namespace MIVEVO.Tests
 				Assert.False(form.IsDisposed);
 				Assert.True(form.Visible);
 				timer.Dispose();
+
+				// Yes, then Cancel in the file dialog: no save happened, so the window stays with its list.
+				Modal.MessageBox(DialogResult.Yes);
+				Modal.Answer("DialogForm", f => Modal.Private<Button>(Modal.Private<FileDialog>(f, "owner"), "cancelButton").PerformClick());
+				form.Close();
+				Assert.True(form.Visible);
+				Assert.Single(form.AppStatus.DeviceList);
 			});
 		}
 	}

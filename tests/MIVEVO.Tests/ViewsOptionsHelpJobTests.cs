@@ -211,10 +211,13 @@ namespace MIVEVO.Tests
 				Assert.True(right.Visible && right.Expand);
 				Assert.True(DialogDriver.Get<BSE.Windows.Forms.XPanderPanel>(info, "videoPanel").Expand);
 
-				form.AppStatus.HelpContent = true;
-				var help = MainWindow.Field<Form>(form, "helpForm");
-				Assert.True(help.Visible);
-				help.Close();
+				for (int i = 0; i < 2; i++)
+				{
+					form.AppStatus.HelpContent = true;
+					var help = MainWindow.Field<Form>(form, "helpForm");
+					Assert.True(help.Visible);
+					help.Close();
+				}
 
 				string about = null;
 				DialogDriver.When<GUI.Formats.FormAbout>(f => { about = string.Join("\n", f.Controls.Cast<Control>().Select(c => c.Text)); f.Close(); });
@@ -228,6 +231,12 @@ namespace MIVEVO.Tests
 				MainWindow.Pump(800);
 				var properties = DialogDriver.Get<PropertyGrid>(DialogDriver.Get<Control>(info, "deviceInfoView"), "devicePropertyGrid");
 				Assert.Same(form.AppStatus.DeviceList[0], properties.SelectedObjects.Single());
+				// A monitoring thread changes the selected device; the pane still follows the next selection.
+				var monitor = new System.Threading.Thread(() => form.AppStatus.DeviceList[0].LastContact = DateTime.Now);
+				monitor.Start();
+				monitor.Join();
+				form.AppStatus.DeviceList.Select(form.AppStatus.DeviceList.Skip(1).ToList());
+				Assert.True(MainWindow.PumpUntil(() => properties.SelectedObjects.Single() == form.AppStatus.DeviceList[1], 5));
 				var adapters = DialogDriver.Get<TreeView>(DialogDriver.Get<Control>(info, "networkInfoView"), "tvSystems");
 				Assert.Contains(adapters.Nodes[0].Nodes.Cast<TreeNode>(), n => n.Nodes.Cast<TreeNode>().Any(a => a.Text == "127.0.0.1"));
 			});

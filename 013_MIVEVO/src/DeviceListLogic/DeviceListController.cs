@@ -330,7 +330,9 @@ private void OnApplicationPropertyChanged (object sender, PropertyChangedEventAr
 	switch (e.PropertyName)
 	{
 	case "ApplicationCloseing":
-		AskSaveChanges();
+		// On Cancel, or a save that did not happen, the application is told to stay open.
+		if (!AskSaveChanges())
+			statusSource.ApplicationCancelCloseing = true;
 		break;
 	}
 }
@@ -349,8 +351,6 @@ private bool AskSaveChanges ()
 	if(result == DialogResult.Cancel)
 	{
 		logger.Info("DeviceList:ApplicationCloseNotSaved",saveFileDialog.FileName);
-		// On Cancel, the application is told to stay open.
-		statusSource.ApplicationCancelCloseing = true;
 		return false;
 	}
 	if(result == DialogResult.Yes)

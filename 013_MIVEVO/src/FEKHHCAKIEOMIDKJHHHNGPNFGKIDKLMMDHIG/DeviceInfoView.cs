@@ -64,6 +64,13 @@ namespace FEKHHCAKIEOMIDKJHHHNGPNFGKIDKLMMDHIG
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void Selection_ListChanged(object sender, ListChangedEventArgs e)
 		{
+			// The selection's items change on the monitoring threads; under Mono a timer enabled
+			// there never ticks, so it is started on the view's thread.
+			if (InvokeRequired)
+			{
+				BeginInvoke(new ListChangedEventHandler(Selection_ListChanged), sender, e);
+				return;
+			}
 			// The timer collects a burst of selection changes into a single grid refresh.
 			selectionTimer.Enabled = true;
 		}

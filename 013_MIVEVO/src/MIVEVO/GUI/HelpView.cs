@@ -49,6 +49,20 @@ namespace MIVEVO.GUI
 
         }
 
+        /// <summary>
+        /// The user's close only hides the form: the main window keeps this one instance and shows
+        /// it again on each "help content".
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            base.OnFormClosing(e);
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                Hide();
+            }
+        }
+
         private MIVEVO.GUI.Model.ApplicationModel statusSource;
         public MIVEVO.GUI.Model.ApplicationModel StatusSource
         {

@@ -581,7 +581,7 @@ namespace MIVEVO.GUI.Forms
 
             // Only these columns offer clearing their content. The field name is kept in Tag for
             // the click handler.
-            if (cell.FieldName == "Message" || cell.FieldName == "Version" || cell.FieldName == "Location" || cell.FieldName == "Name" || cell.FieldName == "SysDesc" || cell.FieldName == "IP" || cell.FieldName == "Gateway" || cell.FieldName == "SubnetMask")
+            if (cell.FieldName == "Message" || cell.FieldName == "Version" || cell.FieldName == "Location" || cell.FieldName == "Name" || cell.FieldName == "SysDescr" || cell.FieldName == "IP" || cell.FieldName == "Gateway" || cell.FieldName == "SubnetMask")
             {
                 this.ColumnHeaderMenuStrip.Show(cell.PointToScreen(e.Location));
                 this.ColumnHeaderMenuStrip.Tag = cell.FieldName;
