@@ -251,6 +251,48 @@ namespace MIVEVO.Tests
 		}
 
 		[Fact]
+		public void BulkSetGatewayKeepsEachAddress()
+		{
+			using (var switches = new StandInSwitches(StandIn(0x55), StandIn(0x56)))
+			{
+				MainWindow.Run(form =>
+				{
+					var status = form.AppStatus;
+					status.DeviceList.Add(Switch(0x55));
+					status.DeviceList.Add(Switch(0x56));
+					status.DeviceList.Select(status.DeviceList.ToList());
+					Modal.Answer("MultiIPAddressDialog", Addresses("127.0.0.101"));
+					status.DeviceListSelectedSetIP = true;
+					foreach (int n in new[] { 0x55, 0x56 })
+					{
+						WaitFor(switches, n, "gateway", "127.0.0.1");
+						var state = switches.Dump(string.Format("02-00-00-00-00-{0:x2}", n));
+						Assert.Equal(new[] { "255.255.255.0", "127.0.0." + n }, new[] { state["mask"], state["ip"] });
+					}
+				});
+			}
+		}
+
+		[Fact]
+		public void SetIPReachesASwitchListedUnderAWrongAddressByMulticast()
+		{
+			using (var switches = new StandInSwitches(StandIn(0x61)))
+			{
+				MainWindow.Run(form =>
+				{
+					var status = form.AppStatus;
+					var device = Switch(0x61);
+					device.IP = IPAddress.Parse("127.0.1.97");
+					status.DeviceList.Add(device);
+					status.DeviceList.Select(status.DeviceList.ToList());
+					Modal.Answer("MultiIPAddressDialog", Addresses("127.0.0.62"));
+					status.DeviceListSelectedSetIP = true;
+					WaitFor(switches, 0x61, "ip", "127.0.0.62");
+				});
+			}
+		}
+
+		[Fact]
 		public void AccessParametersChangeTheSelectedDevicesOnly()
 		{
 			MainWindow.Run(form =>

@@ -91,7 +91,9 @@ namespace MIVEVO.UDAP
 
                         // now the multicast
                         Sock.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, 1);
-                        Sock.SetSocketOption(SocketOptionLevel.Udp, SocketOptionName.Debug, 1);
+                        // Mono knows no UDP-level option 1 (UDP_NOCHECKSUM on Windows) and throws; the
+                        // multicast request works without it.
+                        try { Sock.SetSocketOption(SocketOptionLevel.Udp, SocketOptionName.Debug, 1); } catch (SocketException) { }
                         // TTL 1 keeps the multicast request on the local link.
                         Sock.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastTimeToLive, 1);
 

@@ -10,20 +10,33 @@ namespace GBJKHPHLELMFMJLDFAFNKIGDNFEFCFMGGAIG
     /// </summary>
     partial class KOLBKLNGEEOBEIFKCNCPCBBHBDKABCNIFGCC
     {
+        /// <summary>
+        /// One device ("Set IP, Subnet, Gateway"): the dialog's address, mask and gateway. Several
+        /// (the bulk "Set DHCP, Subnet, Gateway"): the dialog's mask and gateway for each, each
+        /// keeping its own address.
+        /// </summary>
         void DeviceListSelectedSetIP()
         {
-            if (myModel.DeviceList.Selection.Count != 1) return;
+            if (myModel.DeviceList.Selection.Count == 0) return;
             var device = myModel.DeviceList.Selection[0];
-            if (device.Manager == null) return;
+            bool single = myModel.DeviceList.Selection.Count == 1;
+            if (single && device.Manager == null) return;
             using (var dialog = new MIVEVO.GUI.MultiIPAddressDialog())
             {
                 dialog.IPAddress = device.IP;
                 dialog.SubnetMask = device.SubnetMask;
                 dialog.Gateway = device.Gateway;
                 if (dialog.ShowDialog() != DialogResult.OK) return;
-                var manager = device.Manager;
                 IPAddress ip = dialog.IPAddress, mask = dialog.SubnetMask, gateway = dialog.Gateway;
-                _oSmartThreadPool.QueueWorkItem(new Amib.Threading.Action(() => manager.SetIP(ip, mask, gateway, false)));
+                foreach (MIVEVO.Device.AbstractDevice each in myModel.DeviceList.Selection)
+                {
+                    var manager = each.Manager;
+                    IPAddress address = single ? ip : each.IP;
+                    if (manager != null)
+                    {
+                        _oSmartThreadPool.QueueWorkItem(new Amib.Threading.Action(() => manager.SetIP(address, mask, gateway, false)));
+                    }
+                }
             }
         }
 

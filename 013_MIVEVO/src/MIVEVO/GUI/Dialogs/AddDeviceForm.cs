@@ -18,6 +18,8 @@ namespace MIVEVO.GUI.Dialogs
             Height = 140;
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterParent;
+            // Room right of the full-width MAC box for the error provider's icon, which sits there.
+            Padding = new Padding(0, 0, 20, 0);
             var ok = new Button { Text = "OK", Dock = DockStyle.Right };
             var cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel, Dock = DockStyle.Right };
             var buttons = new Panel { Dock = DockStyle.Bottom, Height = 28 };
