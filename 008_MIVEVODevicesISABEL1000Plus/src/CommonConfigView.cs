@@ -14,12 +14,31 @@ namespace MIVEVO.Devices.ISABEL1000I1G {
     /// </summary>
     public class CommonConfigView : ICommonConfigView, IDisposable {
         ConfigView.TheView myView;
+        // The elements myView was made over.
+        System.Collections.Generic.IEnumerable<IConfigElement> myElements;
 
         /// <summary>
         /// This instance owns the view it creates here and releases it on disposal.
         /// </summary>
         public CommonConfigView(MIVEVO.Interfaces.IConfig TheConfig) {
+            myElements = TheConfig.Elements;
             myView = new ConfigView.TheView(TheConfig);
+        }
+
+        /// <summary>
+        /// The view over the config's current elements: a reload (Config.Load on load from device,
+        /// edit, device to depot) makes new ones, and the pane keeps this object. The view over the
+        /// old elements is not disposed (its Dispose walks the config's current elements). A part the
+        /// config has no element for is null: its rows show no value and drop what is set.
+        /// </summary>
+        ConfigView.TheView View {
+            get {
+                if (myView.TheConfig.Elements != myElements) {
+                    myElements = myView.TheConfig.Elements;
+                    myView = new ConfigView.TheView(myView.TheConfig);
+                }
+                return myView;
+            }
         }
 
         [BrowsableAttribute(true)]
@@ -29,8 +48,8 @@ namespace MIVEVO.Devices.ISABEL1000I1G {
         [HelpLinkAttribute(@"Password@HelpParam")]
         public string Password {
             // Values pass through unchecked, so null or empty text reaches the view as given.
-            get { return myView.Base.Password; }
-            set { myView.Base.Password = value; }
+            get { return View.Base?.Password; }
+            set { if (View.Base != null) View.Base.Password = value; }
         }
 
         [BrowsableAttribute(true)]
@@ -39,8 +58,8 @@ namespace MIVEVO.Devices.ISABEL1000I1G {
         [DescriptionIntlAttribute(@"Sysname@HelpParam")]
         [HelpLinkAttribute(@"CommonView.Sysname@HelpParam")]
         public string SystemName {
-            get { return myView.Base.Systemname; }
-            set { myView.Base.Systemname = value; }
+            get { return View.Base?.Systemname; }
+            set { if (View.Base != null) View.Base.Systemname = value; }
         }
 
         [BrowsableAttribute(true)]
@@ -49,8 +68,8 @@ namespace MIVEVO.Devices.ISABEL1000I1G {
         [DescriptionIntlAttribute(@"SysLocation@HelpParam")]
         [HelpLinkAttribute(@"CommonView.SysLocation@HelpParam")]
         public string SystemLocation {
-            get { return myView.Base.SystemLocation; }
-            set { myView.Base.SystemLocation = value; }
+            get { return View.Base?.SystemLocation; }
+            set { if (View.Base != null) View.Base.SystemLocation = value; }
         }
 
         [BrowsableAttribute(true)]
@@ -59,8 +78,8 @@ namespace MIVEVO.Devices.ISABEL1000I1G {
         [DescriptionIntlAttribute(@"SysContact@HelpParam")]
         [HelpLinkAttribute(@"CommonView.SysContact@HelpParam")]
         public string SystemContact {
-            get { return myView.Base.SystemContact; }
-            set { myView.Base.SystemContact = value; }
+            get { return View.Base?.SystemContact; }
+            set { if (View.Base != null) View.Base.SystemContact = value; }
         }
         [BrowsableAttribute(true)]
         [CategoryAttribute(@"SNMP")]
@@ -70,8 +89,8 @@ namespace MIVEVO.Devices.ISABEL1000I1G {
         public string ReadComunity {
             // The three community properties map one-to-one onto the view's SNMP community
             // members.
-            get { return myView.SNMP_Comunity.SNMP_Read_Comunity; }
-            set { myView.SNMP_Comunity.SNMP_Read_Comunity = value; }
+            get { return View.SNMP_Comunity?.SNMP_Read_Comunity; }
+            set { if (View.SNMP_Comunity != null) View.SNMP_Comunity.SNMP_Read_Comunity = value; }
         }
 
         [BrowsableAttribute(true)]
@@ -80,8 +99,8 @@ namespace MIVEVO.Devices.ISABEL1000I1G {
         [DescriptionIntlAttribute(@"SNMP.WriteComunity@HelpParam")]
         [HelpLinkAttribute(@"CommonView.WriteComunity@HelpParam")]
         public string WriteComunity {
-            get { return myView.SNMP_Comunity.SNMP_Write_Comunity; }
-            set { myView.SNMP_Comunity.SNMP_Write_Comunity = value; }
+            get { return View.SNMP_Comunity?.SNMP_Write_Comunity; }
+            set { if (View.SNMP_Comunity != null) View.SNMP_Comunity.SNMP_Write_Comunity = value; }
         }
 
         [BrowsableAttribute(true)]
@@ -90,8 +109,8 @@ namespace MIVEVO.Devices.ISABEL1000I1G {
         [DescriptionIntlAttribute(@"SNMP.TrapComunity@HelpParam")]
         [HelpLinkAttribute(@"CommonView.TrapComunity@HelpParam")]
         public string TrapComunity {
-            get { return myView.SNMP_Comunity.SNMP_Trap_Comunity; }
-            set { myView.SNMP_Comunity.SNMP_Trap_Comunity = value; }
+            get { return View.SNMP_Comunity?.SNMP_Trap_Comunity; }
+            set { if (View.SNMP_Comunity != null) View.SNMP_Comunity.SNMP_Trap_Comunity = value; }
         }
 
         //-----------------------802.1X Configuration------------------------------
@@ -102,8 +121,8 @@ namespace MIVEVO.Devices.ISABEL1000I1G {
         [HelpLinkAttribute(@"CommonView.IEE802_1X_Enable@HelpParam")]
         public Boolean IEE802_1X_Enable {
             // This switch and the RADIUS rows below all read and write the view's Dot1x member.
-            get { return myView.Dot1x.Dot1x_Enable; }
-            set { myView.Dot1x.Dot1x_Enable = value; }
+            get { return View.Dot1x?.Dot1x_Enable ?? false; }
+            set { if (View.Dot1x != null) View.Dot1x.Dot1x_Enable = value; }
         }
 
         [BrowsableAttribute(true)]
@@ -113,8 +132,8 @@ namespace MIVEVO.Devices.ISABEL1000I1G {
         [HelpLinkAttribute(@"CommonView.Radius_1_IP@HelpParam")]
 
         public String Radius_1_IP {
-            get { return myView.Dot1x.Radius_1_IP; }
-            set { myView.Dot1x.Radius_1_IP = value; }
+            get { return View.Dot1x?.Radius_1_IP; }
+            set { if (View.Dot1x != null) View.Dot1x.Radius_1_IP = value; }
         }
 
         [BrowsableAttribute(true)]
@@ -123,8 +142,8 @@ namespace MIVEVO.Devices.ISABEL1000I1G {
         [DescriptionIntlAttribute(@"Dot1X.Radius_IP@HelpParam")]
         [HelpLinkAttribute(@"CommonView.Radius_1_IP@HelpParam")]
         public String Radius_2_IP {
-            get { return myView.Dot1x.Radius_2_IP; }
-            set { myView.Dot1x.Radius_2_IP = value; }
+            get { return View.Dot1x?.Radius_2_IP; }
+            set { if (View.Dot1x != null) View.Dot1x.Radius_2_IP = value; }
         }
 
         [BrowsableAttribute(true)]
@@ -133,8 +152,8 @@ namespace MIVEVO.Devices.ISABEL1000I1G {
         [DescriptionIntlAttribute(@"Dot1X.Radius_IP@HelpParam")]
         [HelpLinkAttribute(@"CommonView.Radius_1_IP@HelpParam")]
         public String Radius_3_IP {
-            get { return myView.Dot1x.Radius_3_IP; }
-            set { myView.Dot1x.Radius_3_IP = value; }
+            get { return View.Dot1x?.Radius_3_IP; }
+            set { if (View.Dot1x != null) View.Dot1x.Radius_3_IP = value; }
         }
 
         [BrowsableAttribute(true)]
@@ -144,8 +163,8 @@ namespace MIVEVO.Devices.ISABEL1000I1G {
         [HelpLinkAttribute(@"CommonView.Radius_Secret@HelpParam")]
         public String Radius_Secret {
             // The member name is used as the view spells it.
-            get { return myView.Dot1x.Raduis_Secret; }
-            set { myView.Dot1x.Raduis_Secret = value; }
+            get { return View.Dot1x?.Raduis_Secret; }
+            set { if (View.Dot1x != null) View.Dot1x.Raduis_Secret = value; }
         }
         [BrowsableAttribute(true)]
         [CategoryAttribute(@"802.1X")]
@@ -153,8 +172,8 @@ namespace MIVEVO.Devices.ISABEL1000I1G {
         [DescriptionIntlAttribute(@"Dot1X.Dot1x_ReauthEnable@HelpParam")]
         [HelpLinkAttribute(@"CommonView.Radius_ReauthEnable@HelpParam")]
         public Boolean Radius_ReauthEnable {
-            get { return myView.Dot1x.Dot1x_ReauthEnable; }
-            set { myView.Dot1x.Dot1x_ReauthEnable = value; }
+            get { return View.Dot1x?.Dot1x_ReauthEnable ?? false; }
+            set { if (View.Dot1x != null) View.Dot1x.Dot1x_ReauthEnable = value; }
         }
 
         #region IDisposable support

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Security.Cryptography;
+using System.Threading;
 using System.Windows.Forms;
 using MIVEVO.Config;
 using MIVEVO.Device;
@@ -54,6 +55,14 @@ namespace MIVEVO.Tests
 			foreach (var device in devices) Form.AppStatus.DeviceList.Add(device);
 			Form.AppStatus.DeviceList.Select(devices.ToList());
 			return devices;
+		}
+
+		/// <summary>The window's common parameters pane after the rebuild its timer runs after a selection or load (when the licence allows editing).</summary>
+		static CommonParameterView CommonPane(MainForm Form)
+		{
+			var view = MainWindow.Part<CommonParameterView>(MainWindow.Field<Control>(Form, "InfoView"), "commonParameterView");
+			view.GetType().GetMethod("UpdateParameterGridTimer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null, EventArgs.Empty });
+			return view;
 		}
 
 		/// <summary>A device type of the test's own: the depot keeps a folder per type.</summary>
@@ -109,9 +118,7 @@ namespace MIVEVO.Tests
 					var devices = Select(form, (2, "ISABEL1000web"), (3, "ISABEL1000web"));
 					form.AppStatus.DeviceListSelectedParameterLoad = true;
 					Assert.True(MainWindow.PumpUntil(() => devices.All(d => d.ConfigLoaded && d.Progress == 100)));
-					var view = MainWindow.Part<CommonParameterView>(MainWindow.Field<Control>(form, "InfoView"), "commonParameterView");
-					// The rebuild the info pane's timer runs after a selection or load (when the licence allows editing).
-					view.GetType().GetMethod("UpdateParameterGridTimer_Tick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, new object[] { null, EventArgs.Empty });
+					var view = CommonPane(form);
 					Assert.Equal(2, MainWindow.Part<PropertyGrid>(view, "devicePropertyGrid").SelectedObjects.Length);
 					var common = MainWindow.Part<PropertyGrid>(view, "commonPropertyGrid").SelectedObjects.Cast<CommonConfigView>().ToArray();
 					Assert.Equal(new[] { "switch", "switch" }, common.Select(c => c.SystemName));
@@ -121,6 +128,39 @@ namespace MIVEVO.Tests
 					Assert.True(MainWindow.PumpUntil(() => devices.All(d => d.Message == Message("Config upload"))));
 					Assert.Equal(Sha256(Changed("common")), standIn.Dump("127.0.0.62")["config_sha256"]);
 					Assert.Equal(Sha256(Changed("common")), standIn.Dump("127.0.0.63")["config_sha256"]);
+				});
+			}
+		}
+
+		[Fact]
+		public void AfterAReloadTheCommonPaneChangesTheNewConfigurationAndPaintsBesideAnEmptyOne()
+		{
+			using (var standIn = StandIns(6))
+			using (new StandInSwitches("ip=127.0.0.67,mac=02-00-00-00-00-67,password=pw"))
+			{
+				MainWindow.Run(form =>
+				{
+					var devices = Select(form, (6, "ISABEL1000web"), (7, "ISABEL1000web"));
+					form.AppStatus.DeviceListSelectedParameterLoad = true;
+					Assert.True(MainWindow.PumpUntil(() => devices.All(d => d.ConfigLoaded && d.Progress == 100)));
+					var view = CommonPane(form);
+					// The pane opened as the user opens it, and painted: 127.0.0.67 serves an empty configuration, no value for any row.
+					Exception error = null;
+					ThreadExceptionEventHandler paint = (sender, e) => error = e.Exception;
+					Application.ThreadException += paint;
+					MainWindow.Field<BSE.Windows.Forms.Panel>(form, "RightPanel").Expand = true;
+					MainWindow.Part<BSE.Windows.Forms.XPanderPanel>(MainWindow.Field<Control>(form, "InfoView"), "commonParameterPanel").Expand = true;
+					MainWindow.Pump(500);
+					Application.ThreadException -= paint;
+					Assert.Null(error);
+
+					string downloads = standIn.Dump("127.0.0.66")["config_downloads"];
+					form.AppStatus.DeviceListSelectedParameterLoad = true;
+					Assert.True(MainWindow.PumpUntil(() => standIn.Dump("127.0.0.66")["config_downloads"] != downloads && devices[0].Progress == 100));
+					foreach (CommonConfigView common in MainWindow.Part<PropertyGrid>(view, "commonPropertyGrid").SelectedObjects) common.SystemName = "reloaded";
+					MainWindow.Part<Button>(view, "configSaveButton").PerformClick();
+					Assert.True(MainWindow.PumpUntil(() => devices[0].Message == Message("Config upload")));
+					Assert.Equal(Sha256(Changed("reloaded")), standIn.Dump("127.0.0.66")["config_sha256"]);
 				});
 			}
 		}
