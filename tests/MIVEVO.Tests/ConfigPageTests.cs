@@ -91,6 +91,8 @@ namespace MIVEVO.Tests
 				{
 					Find<TabControl>(page, "TabControl").SelectedTab = Find<TabPage>(page, "SNMPTabPage");
 					Find<TextBox>(page, "SysNameBox").Text = "edited";
+					Find<TabControl>(page, "TabControl").SelectedTab = Find<TabPage>(page, "PortsTabPage");
+					Find<ComboBox>(page, "ModeTP2").SelectedItem = ConfigView.PortConfigTPView.PortMode.Mbit100Full;
 					Find<Button>(page, "OkayButton").PerformClick();
 				};
 				Assert.Equal(DialogResult.OK, ((IConfigPage)page).ShowDialog());
@@ -102,7 +104,30 @@ namespace MIVEVO.Tests
 				var back = new IsabelHTTPRepository();
 				back.Load(Switch, "pw");
 				Config reloaded;
-				Assert.Equal("edited", SwitchConfigSample.Load(back.Content, out reloaded).Base.Systemname);
+				var view = SwitchConfigSample.Load(back.Content, out reloaded);
+				Assert.Equal("edited", view.Base.Systemname);
+				Assert.Equal(ConfigView.PortConfigTPView.PortMode.Mbit100Full, view.Base.Config_TP2.Mode);
+			}
+		}
+
+		[Fact]
+		public void ATooLongNameIsRefusedWithoutAnExceptionLeavingThePage()
+		{
+			using (StartSwitch())
+			{
+				Config config;
+				var page = Open(out config);
+				page.Show();
+				try
+				{
+					Find<TabControl>(page, "TabControl").SelectedTab = Find<TabPage>(page, "SNMPTabPage");
+					Find<TextBox>(page, "SysNameBox").Text = new string('n', 20);
+					Assert.Equal("switch", ((ConfigView.TheView)((IConfigPage)page).View).Base.Systemname);
+				}
+				finally
+				{
+					page.Close();
+				}
 			}
 		}
 

@@ -45,8 +45,8 @@ namespace MIVEVO.Controls
 
 		/// <summary>
 		/// Binds aControl.PropertyName to DataSource.DataMember both ways: the control takes the value
-		/// now and on every change of the source, and writes back every change of its own. With a
-		/// Format handler the binding only shows the source (the handler converts one way only).
+		/// now and on every change of the source, and writes back every change of its own (WriteBack).
+		/// With a Format handler the binding only shows the source (the handler converts one way only).
 		/// </summary>
 		public void Bind(Control aControl, string PropertyName, object DataSource, string DataMember, bool FormattingEnabled, ConvertEventHandler Format)
 		{
@@ -55,14 +55,56 @@ namespace MIVEVO.Controls
 			{
 				aControl.DataBindings.Remove(old);
 			}
-			var mode = Format == null ? DataSourceUpdateMode.OnPropertyChanged : DataSourceUpdateMode.Never;
-			var binding = new Binding(PropertyName, DataSource, DataMember, FormattingEnabled, mode);
+			var binding = new Binding(PropertyName, DataSource, DataMember, FormattingEnabled, DataSourceUpdateMode.Never);
 			if (Format != null)
 			{
 				binding.Format += Format;
 			}
 			aControl.DataBindings.Add(binding);
+			if (Format == null)
+			{
+				WriteBack(aControl, binding, FormattingEnabled);
+			}
 			FollowSource(aControl, binding, DataSource as INotifyPropertyChanged, DataMember);
+		}
+
+		/// <summary>
+		/// The binding itself never writes (DataSourceUpdateMode.Never): this writes the control's value to
+		/// the source on its PropertyName + "Changed" event, as a binding updating on property change does
+		/// in Windows Forms. Mono's binding never writes a combo box's SelectedItem (no SelectedItemChanged:
+		/// the pick is written on SelectedIndexChanged, which Mono raises for a key as well as a click,
+		/// SelectionChangeCommitted only for a click) and lets the source's exception (a view's rule
+		/// refusing the value) out of the control's event, a thread exception on every key. As with
+		/// formatting enabled in Windows Forms, a refused value is not taken and no exception leaves
+		/// (FormattingEnabled is the caller's: Mono's Binding constructor drops it). Not AddValueChanged:
+		/// Mono raises it for every value the binding shows, looping with a source that announces every set.
+		/// The handler drops itself once the binding is gone.
+		/// </summary>
+		private static void WriteBack(Control aControl, Binding aBinding, bool FormattingEnabled)
+		{
+			bool pick = aControl is ComboBox && aBinding.PropertyName == "SelectedItem";
+			var changed = TypeDescriptor.GetEvents(aControl)[pick ? "SelectedIndexChanged" : aBinding.PropertyName + "Changed"];
+			if (changed == null)
+			{
+				return;
+			}
+			EventHandler handler = null;
+			handler = (sender, e) =>
+			{
+				if (aControl.IsDisposed || aControl.DataBindings[aBinding.PropertyName] != aBinding)
+				{
+					changed.RemoveEventHandler(aControl, handler);
+					return;
+				}
+				try
+				{
+					aBinding.WriteValue();
+				}
+				catch (Exception) when (FormattingEnabled)
+				{
+				}
+			};
+			changed.AddEventHandler(aControl, handler);
 		}
 
 		/// <summary>

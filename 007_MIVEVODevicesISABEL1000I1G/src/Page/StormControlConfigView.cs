@@ -56,11 +56,6 @@ namespace MIVEVO.Devices.ISABEL1000I1G.Page
 			CreateDisplayNameLabel(TablePanel, myView.QoS, Property, 0, Row);
 			CreateDescriptionLabel(TablePanel, myView.QoS, Property, 2, Row);
 			Bind(Box, "SelectedItem", myView.QoS, Property, true);
-			Box.SelectedIndexChanged += (sender, e) =>
-			{
-				foreach (Binding binding in Box.DataBindings)
-					binding.WriteValue();
-			};
 		}
 	}
 }

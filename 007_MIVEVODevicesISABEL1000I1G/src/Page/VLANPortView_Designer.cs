@@ -47,11 +47,12 @@ namespace MIVEVO.Devices.ISABEL1000I1G.Page
             // 
             // tableLayoutPanel1
             // 
-            this.tableLayoutPanel1.ColumnCount = 10;
+            this.tableLayoutPanel1.ColumnCount = 11;
             this.tableLayoutPanel1.ColumnStyles.Add(new global::System.Windows.Forms.ColumnStyle(global::System.Windows.Forms.SizeType.Absolute, 66F));
             this.tableLayoutPanel1.ColumnStyles.Add(new global::System.Windows.Forms.ColumnStyle(global::System.Windows.Forms.SizeType.Absolute, 66F));
             this.tableLayoutPanel1.ColumnStyles.Add(new global::System.Windows.Forms.ColumnStyle(global::System.Windows.Forms.SizeType.Absolute, 55F));
-            this.tableLayoutPanel1.ColumnStyles.Add(new global::System.Windows.Forms.ColumnStyle(global::System.Windows.Forms.SizeType.Absolute, 53F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new global::System.Windows.Forms.ColumnStyle(global::System.Windows.Forms.SizeType.Absolute, 155F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new global::System.Windows.Forms.ColumnStyle(global::System.Windows.Forms.SizeType.Absolute, 55F));
             this.tableLayoutPanel1.ColumnStyles.Add(new global::System.Windows.Forms.ColumnStyle(global::System.Windows.Forms.SizeType.Absolute, 55F));
             this.tableLayoutPanel1.ColumnStyles.Add(new global::System.Windows.Forms.ColumnStyle(global::System.Windows.Forms.SizeType.Absolute, 55F));
             this.tableLayoutPanel1.ColumnStyles.Add(new global::System.Windows.Forms.ColumnStyle(global::System.Windows.Forms.SizeType.Absolute, 55F));
@@ -59,12 +60,12 @@ namespace MIVEVO.Devices.ISABEL1000I1G.Page
             this.tableLayoutPanel1.ColumnStyles.Add(new global::System.Windows.Forms.ColumnStyle(global::System.Windows.Forms.SizeType.Absolute, 55F));
             this.tableLayoutPanel1.ColumnStyles.Add(new global::System.Windows.Forms.ColumnStyle(global::System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.ColumnStyles.Add(new global::System.Windows.Forms.ColumnStyle(global::System.Windows.Forms.SizeType.Absolute, 20F));
-            this.tableLayoutPanel1.Controls.Add(this.TP1, 3, 0);
-            this.tableLayoutPanel1.Controls.Add(this.TPFiber, 8, 0);
-            this.tableLayoutPanel1.Controls.Add(this.TPExt, 7, 0);
-            this.tableLayoutPanel1.Controls.Add(this.TP4, 6, 0);
-            this.tableLayoutPanel1.Controls.Add(this.TP3, 5, 0);
-            this.tableLayoutPanel1.Controls.Add(this.TP2, 4, 0);
+            this.tableLayoutPanel1.Controls.Add(this.TP1, 4, 0);
+            this.tableLayoutPanel1.Controls.Add(this.TPFiber, 9, 0);
+            this.tableLayoutPanel1.Controls.Add(this.TPExt, 8, 0);
+            this.tableLayoutPanel1.Controls.Add(this.TP4, 7, 0);
+            this.tableLayoutPanel1.Controls.Add(this.TP3, 6, 0);
+            this.tableLayoutPanel1.Controls.Add(this.TP2, 5, 0);
             this.tableLayoutPanel1.Controls.Add(this.InUse, 1, 0);
             this.tableLayoutPanel1.Controls.Add(this.LabelNr, 0, 0);
             this.tableLayoutPanel1.Controls.Add(this.VLanID, 2, 0);
