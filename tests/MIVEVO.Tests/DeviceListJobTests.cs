@@ -125,7 +125,13 @@ namespace MIVEVO.Tests
 				Assert.Equal(4, File.ReadAllLines(file).Length);
 
 				Form preview = null;
-				Modal.Answer("GenerateReportForm", f => { preview = f; f.Close(); });
+				// The preview, once painted, may show Mono's "no printers" box over itself: that goes first.
+				Modal.Answer("GenerateReportForm", f =>
+				{
+					preview = f;
+					foreach (var box in Application.OpenForms.Cast<Form>().Where(b => b.GetType().Name == "MessageBoxForm").ToList()) box.Close();
+					f.Close();
+				});
 				status.DeviceListPrint = true;
 				Assert.NotNull(preview);
 
