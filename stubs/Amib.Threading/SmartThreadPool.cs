@@ -232,9 +232,10 @@ namespace Amib.Threading
                 // After this no abort is aimed at this thread for the item.
                 item.MarkCompleted();
             }
-            catch (ThreadAbortException)
+            catch (ThreadAbortException) when (item != null && item.IsCompleted)
             {
-                // An abort is meant for the work item only; the thread goes on serving the pool.
+                // An abort aimed at the work item (Cancel) only: the thread goes on serving the pool.
+                // Any other abort (the runtime ending the thread at unload or exit) ends the thread.
                 Thread.ResetAbort();
             }
             finally
