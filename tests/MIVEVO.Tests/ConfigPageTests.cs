@@ -87,12 +87,16 @@ namespace MIVEVO.Tests
 			{
 				Config config;
 				var page = Open(out config);
+				bool mirrored = false;
 				page.Shown += (sender, e) =>
 				{
 					Find<TabControl>(page, "TabControl").SelectedTab = Find<TabPage>(page, "SNMPTabPage");
 					Find<TextBox>(page, "SysNameBox").Text = "edited";
 					Find<TabControl>(page, "TabControl").SelectedTab = Find<TabPage>(page, "PortsTabPage");
 					Find<ComboBox>(page, "ModeTP2").SelectedItem = ConfigView.PortConfigTPView.PortMode.Mbit100Full;
+					Find<TabControl>(page, "TabControl").SelectedTab = Find<TabPage>(page, "MirrorTabPage");
+					var source = Find<CheckBox>(Find<Control>(page, "SourceBox"), "TP3");
+					mirrored = source.Checked = !source.Checked;
 					Find<Button>(page, "OkayButton").PerformClick();
 				};
 				Assert.Equal(DialogResult.OK, ((IConfigPage)page).ShowDialog());
@@ -107,6 +111,7 @@ namespace MIVEVO.Tests
 				var view = SwitchConfigSample.Load(back.Content, out reloaded);
 				Assert.Equal("edited", view.Base.Systemname);
 				Assert.Equal(ConfigView.PortConfigTPView.PortMode.Mbit100Full, view.Base.Config_TP2.Mode);
+				Assert.Equal(mirrored, Config.GetPortFlag(view.Base.MirrorSrcPort, Config.PortFlags.TP3));
 			}
 		}
 

@@ -140,6 +140,8 @@ namespace MIVEVO.Tests
 			{
 				MainWindow.Run(form =>
 				{
+					// Edit rights set as recalcLicense sets them (its private setter): only with them does the pane rebuild itself.
+					typeof(MIVEVO.GUI.License).GetProperty("EditAllowed").SetValue(MIVEVO.GUI.License.Instance(), true);
 					var devices = Select(form, (6, "ISABEL1000web"), (7, "ISABEL1000web"));
 					form.AppStatus.DeviceListSelectedParameterLoad = true;
 					Assert.True(MainWindow.PumpUntil(() => devices.All(d => d.ConfigLoaded && d.Progress == 100)));
@@ -158,6 +160,8 @@ namespace MIVEVO.Tests
 					form.AppStatus.DeviceListSelectedParameterLoad = true;
 					Assert.True(MainWindow.PumpUntil(() => standIn.Dump("127.0.0.66")["config_downloads"] != downloads && devices[0].Progress == 100));
 					foreach (CommonConfigView common in MainWindow.Part<PropertyGrid>(view, "commonPropertyGrid").SelectedObjects) common.SystemName = "reloaded";
+					// The right-hand grid shows the reloaded configuration too.
+					Assert.True(MainWindow.PumpUntil(() => MainWindow.Part<PropertyGrid>(view, "devicePropertyGrid").SelectedObjects.Cast<ConfigView.TheView>().Any(device => device.Base?.Systemname == "reloaded")));
 					MainWindow.Part<Button>(view, "configSaveButton").PerformClick();
 					Assert.True(MainWindow.PumpUntil(() => devices[0].Message == Message("Config upload")));
 					Assert.Equal(Sha256(Changed("reloaded")), standIn.Dump("127.0.0.66")["config_sha256"]);

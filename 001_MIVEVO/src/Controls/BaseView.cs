@@ -84,16 +84,19 @@ namespace MIVEVO.Controls
 		{
 			bool pick = aControl is ComboBox && aBinding.PropertyName == "SelectedItem";
 			var changed = TypeDescriptor.GetEvents(aControl)[pick ? "SelectedIndexChanged" : aBinding.PropertyName + "Changed"];
-			if (changed == null)
+			var notify = aControl as INotifyPropertyChanged;
+			if (changed == null && notify == null)
 			{
 				return;
 			}
 			EventHandler handler = null;
+			PropertyChangedEventHandler announced = null;
 			handler = (sender, e) =>
 			{
 				if (aControl.IsDisposed || aControl.DataBindings[aBinding.PropertyName] != aBinding)
 				{
-					changed.RemoveEventHandler(aControl, handler);
+					if (changed != null) changed.RemoveEventHandler(aControl, handler);
+					else notify.PropertyChanged -= announced;
 					return;
 				}
 				try
@@ -104,7 +107,15 @@ namespace MIVEVO.Controls
 				{
 				}
 			};
-			changed.AddEventHandler(aControl, handler);
+			if (changed != null)
+			{
+				changed.AddEventHandler(aControl, handler);
+				return;
+			}
+			// A control with no such event that announces its value through INotifyPropertyChanged
+			// (PortControl.Ports): Windows Forms follows that, Mono's binding does not.
+			announced = (sender, e) => { if (e.PropertyName == aBinding.PropertyName) handler(sender, e); };
+			notify.PropertyChanged += announced;
 		}
 
 		/// <summary>

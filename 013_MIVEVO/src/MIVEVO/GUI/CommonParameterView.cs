@@ -76,15 +76,17 @@ namespace MIVEVO.GUI
 				BeginInvoke(new ListChangedEventHandler(Selection_ListChanged), e, m);
 				return;
 			}
-			// Only structural list changes and a change of ConfigLoaded trigger a rebuild. Other
-			// item changes are ignored.
+			// Only structural list changes, a change of ConfigLoaded and one of Status trigger a
+			// rebuild: a manager's job (load, edit, depot to device) that starts or ends may have
+			// reloaded or replaced the configuration while ConfigLoaded stayed true. Other item
+			// changes are ignored.
 			if (m.ListChangedType == ListChangedType.ItemAdded ||
 				m.ListChangedType == ListChangedType.ItemDeleted ||
 				m.ListChangedType == ListChangedType.ItemMoved ||
 				m.ListChangedType == ListChangedType.Reset ||
 				(m.ListChangedType == ListChangedType.ItemChanged &&
 					m.PropertyDescriptor != null &&
-					m.PropertyDescriptor.Name == "ConfigLoaded")) {
+					(m.PropertyDescriptor.Name == "ConfigLoaded" || m.PropertyDescriptor.Name == "Status"))) {
 					
 				// Without edit rights the grids are never rebuilt. Changes that arrive while the
 				// timer is already running are folded into its one pending tick, so a burst of
