@@ -36,6 +36,13 @@ namespace MIVEVO.Tests
 					thread.SetApartmentState(ApartmentState.STA);
 					thread.Start();
 					ready.WaitOne();
+					// The loop ends before the runner unloads the test's domain: a thread waiting in X's
+					// poll may miss the unload's abort, and the unload then waits for it for good.
+					AppDomain.CurrentDomain.DomainUnload += (sender, e) =>
+					{
+						invoker.BeginInvoke(new System.Action(Application.ExitThread));
+						thread.Join(10000);
+					};
 				}
 				return invoker;
 			}
