@@ -68,7 +68,8 @@ namespace MIVEVO.Network
 						}, null);
 				}
 	
-				BeginRead();
+				if (readBytes>0)
+					BeginRead();
 			}catch (Exception e)
 			{
 				OnError(e); 
