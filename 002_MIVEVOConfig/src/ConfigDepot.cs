@@ -34,6 +34,7 @@ namespace MIVEVO.Config
             // LastWrite is not in the filter, so editing a file's contents alone does not raise
             // Changed.
             myFileSystemWatcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.Attributes | NotifyFilters.LastAccess;
+            myFileSystemWatcher.IncludeSubdirectories = true;
 
             myFileSystemWatcher.Changed += new FileSystemEventHandler(myFileSystemWatcher_Changed);
             myFileSystemWatcher.Created += new FileSystemEventHandler(myFileSystemWatcher_Changed);
