@@ -89,8 +89,8 @@ namespace MIVEVO.Controls.DGV
             // Toggling Active off and on resets the tooltip so the new text is shown for the cell
             // just entered instead of the previous one.
             DataCellToolTip.Active = false;
-            // A null cell Value throws here.
-            DataCellToolTip.SetToolTip(this, ((DataCell)sender).Value.ToString());
+            // A null cell Value gives an empty tooltip text.
+            DataCellToolTip.SetToolTip(this, System.Convert.ToString(((DataCell)sender).Value));
             DataCellToolTip.Active = true;
         }
 
