@@ -66,7 +66,12 @@ namespace MIVEVO.Controls.DGV
                 Img = GetImage(cell.Value);
             }
             // Centres the image: a 16-wide image in a 40-wide cell at x 100 is drawn at x 112.
-            // Needs a non-null image, so the default image must be set.
+            // Nothing is drawn when no image is available.
+            if (Img == null)
+            {
+                handled = true;
+                return;
+            }
             int x = e.DisplayRectangle.X + (e.DisplayRectangle.Width - Img.Width) / 2;
             int y = e.DisplayRectangle.Y + (e.DisplayRectangle.Height - Img.Height) / 2;
             e.Graphics.DrawImage(Img, x, y);
@@ -78,6 +83,10 @@ namespace MIVEVO.Controls.DGV
 
             // Row height always follows the default image, plus 2 pixels of margin, whatever image
             // the row shows.
+            if (DefaultImage == null)
+            {
+                return base.GetFittedHeightCore(cell, mode, cellDisplayWidth, graphics, printing);
+            }
             return DefaultImage.Height + 2;
         }
 
