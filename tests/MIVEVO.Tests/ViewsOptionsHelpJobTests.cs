@@ -161,6 +161,10 @@ namespace MIVEVO.Tests
 				grid.FilterRow.Apply();
 				MainWindow.Pump(100);
 				Assert.Equal(new[] { "switch 3" }, grid.DataRows.Select(r => (string)r.Cells["Name"].Value));
+				// A wildcard inside the text is no LIKE pattern: the filter stays as it was.
+				grid.FilterRow.FilterValueRow.Cells["Name"].Value = "s*3";
+				grid.FilterRow.Apply();
+				Assert.Equal(new[] { "switch 3" }, grid.DataRows.Select(r => (string)r.Cells["Name"].Value));
 			});
 		}
 	

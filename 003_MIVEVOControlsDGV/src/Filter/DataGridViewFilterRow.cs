@@ -105,7 +105,14 @@ namespace MIVEVO.Controls.DGV.Filter
                 }
             }
 
-            source.Filter = filter.ToString();
+            try
+            {
+                source.Filter = filter.ToString();
+            }
+            catch (System.Data.InvalidExpressionException)
+            {
+                // The typed text is not a valid LIKE pattern; the current filter stays as it is.
+            }
         }
 
         void myFilterRow_EditEnded(object sender, EventArgs e)
