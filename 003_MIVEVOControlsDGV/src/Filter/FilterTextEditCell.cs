@@ -53,15 +53,15 @@ namespace MIVEVO.Controls.DGV.Filter
         public string Filter { get; set; }
 
         /// <summary>
-        /// Hides TextBox.Text with a setter that ignores assignments, so setting Text through this
-        /// type has no effect.
+        /// Hides TextBox.Text with a setter that passes assignments through to the underlying
+        /// text box.
         /// </summary>
         public new string Text
         {
             get { return base.Text; }
             set
             {
-
+                base.Text = value;
             }
         }
 
