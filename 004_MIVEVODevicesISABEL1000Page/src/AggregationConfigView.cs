@@ -431,6 +431,7 @@ namespace MIVEVO.Devices.ISABEL1000I1G.Page
                 myView.Base.SetGroupOfPort(PortFlags.TP1, value);
                 // The name must match the property exactly, or the bound box will not refresh.
                 FirePropertyChanged("TP1");
+                FirePropertyChanged("MaxUsedGroup");
             }
         }
         public int TP2
@@ -445,6 +446,7 @@ namespace MIVEVO.Devices.ISABEL1000I1G.Page
                 if ((DesignMode || myView == null)) return;
                 myView.Base.SetGroupOfPort(PortFlags.TP2, value);
                 FirePropertyChanged("TP2");
+                FirePropertyChanged("MaxUsedGroup");
             }
         }
         public int TP3
@@ -459,6 +461,7 @@ namespace MIVEVO.Devices.ISABEL1000I1G.Page
                 if ((DesignMode || myView == null)) return;
                 myView.Base.SetGroupOfPort(PortFlags.TP3, value);
                 FirePropertyChanged("TP3");
+                FirePropertyChanged("MaxUsedGroup");
             }
         }
         public int TP4
@@ -473,6 +476,7 @@ namespace MIVEVO.Devices.ISABEL1000I1G.Page
                 if ((DesignMode || myView == null)) return;
                 myView.Base.SetGroupOfPort(PortFlags.TP4, value);
                 FirePropertyChanged("TP4");
+                FirePropertyChanged("MaxUsedGroup");
             }
         }
         public int TPExt
@@ -487,6 +491,7 @@ namespace MIVEVO.Devices.ISABEL1000I1G.Page
                 if ((DesignMode || myView == null)) return;
                 myView.Base.SetGroupOfPort(PortFlags.TPExternal, value);
                 FirePropertyChanged("TPExt");
+                FirePropertyChanged("MaxUsedGroup");
             }
         }
         public int FO
@@ -501,6 +506,7 @@ namespace MIVEVO.Devices.ISABEL1000I1G.Page
                 if ((DesignMode || myView == null)) return;
                 myView.Base.SetGroupOfPort(PortFlags.FO, value);
                 FirePropertyChanged("FO");
+                FirePropertyChanged("MaxUsedGroup");
             }
         }
         

@@ -88,6 +88,7 @@ namespace MIVEVO.Tests
 				Config config;
 				var page = Open(out config);
 				bool mirrored = false;
+				int opened = 0;
 				page.Shown += (sender, e) =>
 				{
 					Find<TabControl>(page, "TabControl").SelectedTab = Find<TabPage>(page, "SNMPTabPage");
@@ -97,6 +98,10 @@ namespace MIVEVO.Tests
 					Find<TabControl>(page, "TabControl").SelectedTab = Find<TabPage>(page, "MirrorTabPage");
 					var source = Find<CheckBox>(Find<Control>(page, "SourceBox"), "TP3");
 					mirrored = source.Checked = !source.Checked;
+					// With group 1 taken by TP1, every port may open group 2.
+					Find<TabControl>(page, "TabControl").SelectedTab = Find<TabPage>(page, "AggrigationTabPage");
+					Find<AggregationGroupControl>(page, "TP1Box").Group = 1;
+					opened = Find<AggregationGroupControl>(page, "TP2Box").NextAvailableGroup;
 					Find<Button>(page, "OkayButton").PerformClick();
 				};
 				Assert.Equal(DialogResult.OK, ((IConfigPage)page).ShowDialog());
@@ -112,6 +117,7 @@ namespace MIVEVO.Tests
 				Assert.Equal("edited", view.Base.Systemname);
 				Assert.Equal(ConfigView.PortConfigTPView.PortMode.Mbit100Full, view.Base.Config_TP2.Mode);
 				Assert.Equal(mirrored, Config.GetPortFlag(view.Base.MirrorSrcPort, Config.PortFlags.TP3));
+				Assert.Equal(2, opened);
 			}
 		}
 
