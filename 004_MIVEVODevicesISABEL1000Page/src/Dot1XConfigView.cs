@@ -183,7 +183,7 @@ namespace MIVEVO.Devices.ISABEL1000.Page
                     ?
                     auth_mode_ex.AuthMode_AutoMAB
                     :
-                    myView.Dot1x.TP1.AuthMode;
+                    (auth_mode_ex)myView.Dot1x.TP1.AuthMode;
             }
             set {
                 // AutoMAB is never stored as a port mode. It is kept as Auto in Dot1x plus the
@@ -193,7 +193,7 @@ namespace MIVEVO.Devices.ISABEL1000.Page
                     myView.Dot1x.TP1.AuthMode = ConfigView.Dot1XAuthPortView.auth_mode.AuthMode_Auto;
                     myView.Isabel2.MABPorts = Config.SetPortFlag (myView.Isabel2.MABPorts, Config.PortFlags.MAB_Auto_TP1, true);
                 } else {
-                    myView.Dot1x.TP1.AuthMode = value;
+                    myView.Dot1x.TP1.AuthMode = (ConfigView.Dot1XAuthPortView.auth_mode)value;
                     myView.Isabel2.MABPorts = Config.SetPortFlag (myView.Isabel2.MABPorts, Config.PortFlags.MAB_Auto_TP1, false);
                 }
                 // Raised after both the mode and the flag are written, so a reader of the property
@@ -213,14 +213,14 @@ namespace MIVEVO.Devices.ISABEL1000.Page
                     ?
                     auth_mode_ex.AuthMode_AutoMAB
                     :
-                    myView.Dot1x.TP2.AuthMode;
+                    (auth_mode_ex)myView.Dot1x.TP2.AuthMode;
             }
             set {
                 if (value == auth_mode_ex.AuthMode_AutoMAB) {
                     myView.Dot1x.TP2.AuthMode = ConfigView.Dot1XAuthPortView.auth_mode.AuthMode_Auto;
                     myView.Isabel2.MABPorts = Config.SetPortFlag (myView.Isabel2.MABPorts, Config.PortFlags.MAB_Auto_TP2, true);
                 } else {
-                    myView.Dot1x.TP2.AuthMode = value;
+                    myView.Dot1x.TP2.AuthMode = (ConfigView.Dot1XAuthPortView.auth_mode)value;
                     myView.Isabel2.MABPorts = Config.SetPortFlag (myView.Isabel2.MABPorts, Config.PortFlags.MAB_Auto_TP2, false);
                 }
                 FirePropetyChanged ("AuthModeTP2");
@@ -238,14 +238,14 @@ namespace MIVEVO.Devices.ISABEL1000.Page
                     ?
                     auth_mode_ex.AuthMode_AutoMAB
                     :
-                    myView.Dot1x.TP3.AuthMode;
+                    (auth_mode_ex)myView.Dot1x.TP3.AuthMode;
             }
             set {
                 if (value == auth_mode_ex.AuthMode_AutoMAB) {
                     myView.Dot1x.TP3.AuthMode = ConfigView.Dot1XAuthPortView.auth_mode.AuthMode_Auto;
                     myView.Isabel2.MABPorts = Config.SetPortFlag (myView.Isabel2.MABPorts, Config.PortFlags.MAB_Auto_TP3, true);
                 } else {
-                    myView.Dot1x.TP3.AuthMode = value;
+                    myView.Dot1x.TP3.AuthMode = (ConfigView.Dot1XAuthPortView.auth_mode)value;
                     myView.Isabel2.MABPorts = Config.SetPortFlag (myView.Isabel2.MABPorts, Config.PortFlags.MAB_Auto_TP3, false);
                 }
                 FirePropetyChanged ("AuthModeTP3");
@@ -263,14 +263,14 @@ namespace MIVEVO.Devices.ISABEL1000.Page
                     ?
                     auth_mode_ex.AuthMode_AutoMAB
                     :
-                    myView.Dot1x.TP4.AuthMode;
+                    (auth_mode_ex)myView.Dot1x.TP4.AuthMode;
             }
             set {
                 if (value == auth_mode_ex.AuthMode_AutoMAB) {
                     myView.Dot1x.TP4.AuthMode = ConfigView.Dot1XAuthPortView.auth_mode.AuthMode_Auto;
                     myView.Isabel2.MABPorts = Config.SetPortFlag (myView.Isabel2.MABPorts, Config.PortFlags.MAB_Auto_TP4, true);
                 } else {
-                    myView.Dot1x.TP4.AuthMode = value;
+                    myView.Dot1x.TP4.AuthMode = (ConfigView.Dot1XAuthPortView.auth_mode)value;
                     myView.Isabel2.MABPorts = Config.SetPortFlag (myView.Isabel2.MABPorts, Config.PortFlags.MAB_Auto_TP4, false);
                 }
                 FirePropetyChanged ("AuthModeTP4");
@@ -288,14 +288,14 @@ namespace MIVEVO.Devices.ISABEL1000.Page
                     ?
                     auth_mode_ex.AuthMode_AutoMAB
                     :
-                    myView.Dot1x.TPExt.AuthMode;
+                    (auth_mode_ex)myView.Dot1x.TPExt.AuthMode;
             }
             set {
                 if (value == auth_mode_ex.AuthMode_AutoMAB) {
                     myView.Dot1x.TPExt.AuthMode = ConfigView.Dot1XAuthPortView.auth_mode.AuthMode_Auto;
                     myView.Isabel2.MABPorts = Config.SetPortFlag (myView.Isabel2.MABPorts, Config.PortFlags.MAB_Auto_TPExt, true);
                 } else {
-                    myView.Dot1x.TPExt.AuthMode = value;
+                    myView.Dot1x.TPExt.AuthMode = (ConfigView.Dot1XAuthPortView.auth_mode)value;
                     myView.Isabel2.MABPorts = Config.SetPortFlag (myView.Isabel2.MABPorts, Config.PortFlags.MAB_Auto_TPExt, false);
                 }
                 FirePropetyChanged ("AuthModeTPExt");
@@ -313,14 +313,14 @@ namespace MIVEVO.Devices.ISABEL1000.Page
                     ?
                     auth_mode_ex.AuthMode_AutoMAB
                     :
-                    myView.Dot1x.FO.AuthMode;
+                    (auth_mode_ex)myView.Dot1x.FO.AuthMode;
             }
             set {
                 if (value == auth_mode_ex.AuthMode_AutoMAB) {
                     myView.Dot1x.FO.AuthMode = ConfigView.Dot1XAuthPortView.auth_mode.AuthMode_Auto;
                     myView.Isabel2.MABPorts = Config.SetPortFlag (myView.Isabel2.MABPorts, Config.PortFlags.MAB_Auto_FO, true);
                 } else {
-                    myView.Dot1x.FO.AuthMode = value;
+                    myView.Dot1x.FO.AuthMode = (ConfigView.Dot1XAuthPortView.auth_mode)value;
                     myView.Isabel2.MABPorts = Config.SetPortFlag (myView.Isabel2.MABPorts, Config.PortFlags.MAB_Auto_FO, false);
                 }
                 FirePropetyChanged ("AuthModeFO");
