@@ -62,7 +62,7 @@ namespace MIVEVO.Devices.ISABEL1000I1G
         /// </summary>
         private EventHandler<MIVEVO.GenericEventArgs<string>> OnStartEmpty = delegate { };
 
-        private EventHandler<MIVEVO.ProgressEventArgs> OnProgressEmpty;
+        private EventHandler<MIVEVO.ProgressEventArgs> OnProgressEmpty = delegate { };
         public event EventHandler<MIVEVO.ProgressEventArgs> onProgress
         {
             add
@@ -91,7 +91,7 @@ namespace MIVEVO.Devices.ISABEL1000I1G
             }
         }
 
-        private EventHandler<System.ComponentModel.AsyncCompletedEventArgs> OnCompleteEmpty;
+        private EventHandler<System.ComponentModel.AsyncCompletedEventArgs> OnCompleteEmpty = delegate { };
         public event EventHandler<System.ComponentModel.AsyncCompletedEventArgs> onComplete
         {
             add
@@ -445,7 +445,14 @@ namespace MIVEVO.Devices.ISABEL1000I1G
                 // Replaces the held config with the active depot file before it is pushed.
                 TheConfig = new Config();
                 TheConfig.Load(Config1);
+                TheConfig.isDirty = true;
                 UploadConfig();
+                // UploadConfig reports its own failure through onComplete and leaves the config
+                // dirty. The save then ends without a second completion.
+                if (TheConfig.isDirty)
+                {
+                    return;
+                }
                 MIVEVO.DeviceLogger.Log(ThisDevice, "Upload_Config", true, MyInfo.File.FullName);
                 OnCompleteEmpty(this, new AsyncCompletedEventArgs(null, false, "upload activ Config"));
                 return;

@@ -156,6 +156,15 @@ namespace MIVEVO.Tests
 				manager.DownloadConfig();
 				Assert.IsType<AuthenticationException>(completions.Single().Error);
 				Assert.Null(manager.TheConfig);
+				// Depot to device: the refused push completes once, with its error, and no success follows.
+				manager.ThisDevice.DeviceType = "ISABEL1000test" + Guid.NewGuid().ToString("N");
+				var depot = new ConfigDepot();
+				new FileRepository { Content = SwitchConfigSample.Bytes() }.Save(depot.GetDefaultConfigFileName(manager.ThisDevice));
+				var file = depot.GetConfigs(manager.ThisDevice.DeviceType).Single();
+				depot.SetActiv(file);
+				manager.SaveConfigFromDepotToDevice(depot);
+				Directory.Delete(file.File.DirectoryName, true);
+				Assert.IsType<AuthenticationException>(completions.Skip(1).Single().Error);
 			}
 		}
 
