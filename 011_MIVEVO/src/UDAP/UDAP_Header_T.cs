@@ -84,14 +84,14 @@ namespace MIVEVO.UDAP
         /// <summary>
         /// Only meaningful when SourceAddressType is IP. The port bytes are read big-endian: 0x45
         /// 0x78 gives ToInt16 0x7845 on little-endian, swapped to 0x4578 = 17784. A port above
-        /// 32767 becomes a negative short, which IPEndPoint rejects.
+        /// 32767 is kept positive by reading the swapped value as unsigned.
         /// </summary>
         public IPEndPoint SourceAsIP
         {
             get {
                 return new IPEndPoint(
                     new IPAddress(ArrayHelper.SubArray<Byte>(this.src_adr_data, 0, 4)),
-                    IPAddress.HostToNetworkOrder(BitConverter.ToInt16(this.src_adr_data, 4))
+                    (UInt16)IPAddress.HostToNetworkOrder(BitConverter.ToInt16(this.src_adr_data, 4))
                 );
             }
         }
@@ -106,7 +106,7 @@ namespace MIVEVO.UDAP
             {
                 return new IPEndPoint(
                     new IPAddress(ArrayHelper.SubArray<Byte>(this.dst_adr_data, 0, 4)),
-                    IPAddress.HostToNetworkOrder(BitConverter.ToInt16(this.dst_adr_data, 4))
+                    (UInt16)IPAddress.HostToNetworkOrder(BitConverter.ToInt16(this.dst_adr_data, 4))
                 );
             }
         }
