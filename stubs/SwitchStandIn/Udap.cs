@@ -258,8 +258,7 @@ namespace SwitchStandIn
             if (version) Entry(l, CodeVersion, Ascii(sw.Version));
             if (ipInfo)
             {
-                // Order as UDAP_Response_T.ToArray writes it. DHCP on is sent as 1, the only value
-                // the project's parser reads as true.
+                // Order as UDAP_Response_T.ToArray writes it. DHCP on is sent as 1.
                 Entry(l, CodeGateway, sw.Gateway.GetAddressBytes());
                 Entry(l, CodeIp, sw.IP.GetAddressBytes());
                 Entry(l, CodeMask, sw.Mask.GetAddressBytes());

@@ -150,11 +150,11 @@ namespace MIVEVO.UDAP
                         SubnetMask = new IPAddress(DataLeft.SubArray(DataPos, Length));
                         break;
                     case UDAP.Code.UCP_CODE_USE_DHCP:
-                        // An empty DHCP entry leaves useDHCP false. Only a byte of exactly 1 reads
+                        // An empty DHCP entry leaves useDHCP false. Any non-zero byte reads
                         // as true.
                         if (Length >= 1)
                         {
-                            useDHCP = (DataLeft[DataPos]==1)?true:false;
+                            useDHCP = (DataLeft[DataPos]!=0)?true:false;
                         }
                         break;
                     case UDAP.Code.UCP_CODE_FIRMWARE_VERSION:
