@@ -308,6 +308,7 @@ namespace MIVEVO.GUI.Forms
             // A new ObjectListView is made on every bind. ApplyFilter sets its Filter, and the
             // grid shows that filtered view.
             this.objectListView = new Csla.ObjectListView(this.statusSource.DeviceList);
+            ApplyFilter();
             BindingSource bindingSource = new BindingSource();
             bindingSource.DataSource = this.objectListView;
             this.myGridView.DataSource = bindingSource;
@@ -419,8 +420,9 @@ namespace MIVEVO.GUI.Forms
         /// </summary>
         private void Application_Idle(object sender, EventArgs e)
         {
-            // Only the first idle pass after a change does any work, because it clears the flag.
-            // Later idle events do nothing until the selection changes again.
+            // Only the first idle pass after a change does any work. The handler removes itself,
+            // and the next selection change subscribes it again.
+            Application.Idle -= new EventHandler(Application_Idle);
             if (this.selectionChangePending)
             {
                 this.selectionChangePending = false;
