@@ -39,7 +39,7 @@ internal class HelpInfoView : System.Windows.Forms.UserControl {
             return;
         }
         if (System.IO.File.Exists(MIVEVO.Helper.Environment.DocFile("index.html"))) {
-            webBrowser.Navigate(MIVEVO.Helper.Environment.VideoFile("index.html"));
+            webBrowser.Navigate(MIVEVO.Helper.Environment.DocFile("index.html"));
         } else {
             webBrowser.Navigate(MIVEVO.Helper.Environment.VideoFile("empty.html"));
         }
