@@ -60,11 +60,12 @@ namespace MIVEVO.GUI.Logging
         }
 
         /// <summary>
-        /// Runs every 5000 ms and selects row 0 and scrolls it into view, which puts the user back
+        /// Runs once 5000 ms after a scroll and selects row 0 and scrolls it into view, which puts the user back
         /// at the top of the grid.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
+            timer1.Stop();
             if (EventGridView.RowCount >= 1)
             {
                 EventGridView.Rows[0].Selected = true;
