@@ -74,14 +74,14 @@ namespace MIVEVO.GUI {
             set { this.CountBox.Text = value.ToString(); this.UpdateEndIP(); }
         }
         private void UpdateEndIP() {
-            var endIP = MIVEVO.Network.IPAddressExtensions.Add(IPAddress, IPCount);
+            var endIP = MIVEVO.Network.IPAddressExtensions.Add(IPAddress, Math.Max(IPCount - 1, 0));
             EndIPBox.IPAsAddress = endIP;
             CheckSubnet();
         }
         private void CheckSubnet() {
             // The end address is recomputed here because a subnet change calls this method without
             // UpdateEndIP.
-            var endIP = MIVEVO.Network.IPAddressExtensions.Add(IPAddress, IPCount);
+            var endIP = MIVEVO.Network.IPAddressExtensions.Add(IPAddress, Math.Max(IPCount - 1, 0));
             var sameSubnet = MIVEVO.Network.IPAddressExtensions.IsInSameSubnet(IPAddress, endIP, SubnetMask);
             if (sameSubnet) {
                 // Clear removes every error on this provider; the subnet warning is the only one
