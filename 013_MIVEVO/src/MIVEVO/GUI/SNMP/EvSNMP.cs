@@ -52,6 +52,12 @@ namespace MIVEVO.GUI.SNMP
 				return;
 			}
 
+			if(_listener != null)
+			{
+				_listener.Stop();
+				_listener.Dispose();
+			}
+
 			_listener = new Lextm.SharpSnmpLib.Messaging.Listener();
 			_adapter = new Lextm.SharpSnmpLib.Messaging.DefaultListenerAdapter();
 
@@ -97,7 +103,7 @@ namespace MIVEVO.GUI.SNMP
 			string enterprise = DefaultObjectRegistry.Instance.GetTextual(e.Enterprise);
 			IModule _module = DefaultObjectRegistry.Instance.Tree.GetModule(enterprise);
 			if(_module != null)
-				module = _module.TranslateTrap(e.Pdu.RequestId.ToInt32());
+				module = _module.TranslateTrap((int)e.Enterprise.ToNumerical().Last());
 
 			if(module == string.Empty)
 				module = "Unknown: " + e.Pdu;
