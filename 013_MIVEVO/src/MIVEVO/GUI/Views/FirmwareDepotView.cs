@@ -169,7 +169,8 @@ namespace MIVEVO.GUI.Views {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private void FirmwareTree_KeyDown(object sender, KeyEventArgs e) {
-            DeleteSelectedFirmware();
+            if (e.KeyCode == Keys.Delete)
+                DeleteSelectedFirmware();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
