@@ -19,17 +19,13 @@ namespace MIVEVO.Devices.UnknownDevice
 			remove { _onStart -= value; }
 		}
 		
-		/// <summary>
-		/// No empty default handler here, unlike _onStart, so raising this with no subscriber
-		/// throws NullReferenceException; subscribe before SetIP or UploadFirmware.
-		/// </summary>
-		private EventHandler<ProgressEventArgs> _onProgress;
+		private EventHandler<ProgressEventArgs> _onProgress = delegate(object Sender, ProgressEventArgs E) { };
 		public event EventHandler<ProgressEventArgs> onProgress {
 			add { _onProgress += value; }
 			remove { _onProgress -= value; }
 		}
 		
-		private EventHandler<AsyncCompletedEventArgs> _onComplete;
+		private EventHandler<AsyncCompletedEventArgs> _onComplete = delegate(object Sender, AsyncCompletedEventArgs E) { };
 		public event EventHandler<AsyncCompletedEventArgs> onComplete {
 			add { _onComplete += value; }
 			remove { _onComplete -= value; }
