@@ -1,4 +1,4 @@
-// Tests of the switch plug-in's ConfigPage and pages with a configuration from the stand-in switch (issue 9).
+// Tests of the switch plug-in's ConfigPage and pages with a configuration from the stand-in switch.
 using System;
 using System.IO;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Tests of the switch plug-in's configuration model (issue 8): Config, its element bytes and the views' rules.
+// Tests of the switch plug-in's configuration model: Config, its element bytes and the views' rules.
 using System;
 using System.IO;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Jobs M5 (device list file) and M8 (device commands) from the main window behind the licence check (issue 11).
+// The device list file and the device commands, from the main window behind the licence check.
 using System;
 using System.IO;
 using System.Linq;

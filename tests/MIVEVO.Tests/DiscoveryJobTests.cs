@@ -1,4 +1,4 @@
-// Jobs M6 (discovery) and M7 (monitoring) from the main window behind the licence check (issue 12).
+// Discovery and monitoring, from the main window behind the licence check.
 using System;
 using System.IO;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Tests of the firmware depot and the firmware update (issue 14, job M11), from the main window behind the licence check.
+// Tests of the firmware depot and the firmware update, from the main window behind the licence check.
 using System;
 using System.IO;
 using System.Linq;

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace MIVEVO.Tests
 {
-	/// <summary>The start (M1) and the licence dialog (M2), with no licence on this machine.</summary>
+	/// <summary>The start and the licence dialog, with no licence on this machine.</summary>
 	public class LicenceJobTests
 	{
 		[Fact]

@@ -6,7 +6,7 @@ using Xunit;
 
 namespace MIVEVO.Tests
 {
-	/// <summary>The main window (M4), built behind the licence check.</summary>
+	/// <summary>The main window, built behind the licence check.</summary>
 	public class MainWindowTests
 	{
 		[Fact]

@@ -1,4 +1,4 @@
-// Tests of the device managers (issue 10): the switch plug-in's Manager against the stand-in switch, and the UnknownDevice Manager.
+// Tests of the device managers: the switch plug-in's Manager against the stand-in switch, and the UnknownDevice Manager.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

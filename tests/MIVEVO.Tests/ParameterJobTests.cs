@@ -1,4 +1,4 @@
-// Tests of the parameter commands and the config depot (issue 13, jobs M9 and M10), from the main window behind the licence check.
+// Tests of the parameter commands and the config depot, from the main window behind the licence check.
 using System;
 using System.Collections.Generic;
 using System.IO;
