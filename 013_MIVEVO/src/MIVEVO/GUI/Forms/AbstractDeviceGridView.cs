@@ -267,7 +267,14 @@ namespace MIVEVO.GUI.Forms
 
         private void ApplyFilter()
         {
-            this.objectListView.Filter = this.statusSource.DeviceListFilter;
+            try
+            {
+                this.objectListView.Filter = this.statusSource.DeviceListFilter;
+            }
+            catch (System.Data.InvalidExpressionException)
+            {
+                // The typed text is not a valid LIKE pattern; the current filter stays as it is.
+            }
         }
 
         private void LoadUserView()
