@@ -36,6 +36,8 @@ namespace MIVEVO.GUI.Views
             toolStrip.Items.Add(new ToolStripSeparator());
             toolStrip.Items.Add(new ToolStripLabel(Resources.Filter2HS1));
             toolStrip.Items.Add(filterBox);
+            // Mono lays a tool strip text box out with no width (.NET gives it 100).
+            filterBox.TextBox.MinimumSize = new Size(100, 0);
             filterBox.KeyDown += (s, e) => { if (e.KeyCode == Keys.Enter) Run(m => m.DeviceListFilter = FilterExpression(filterBox.Text)); };
             toolStrip.Items.Add(new ToolStripSeparator());
             Add("Options", Resources.tooloptions, m => m.ApplicationOptionSettings = true);
