@@ -60,8 +60,8 @@ namespace MIVEVO.GUI.Logging
         }
 
         /// <summary>
-        /// Runs once 5000 ms after a scroll and selects row 0 and scrolls it into view, which puts the user back
-        /// at the top of the grid.
+        /// Runs once, 5000 ms after the view starts or after a scroll: selects row 0 and scrolls it
+        /// into view, which puts the user back at the top of the grid.
         /// </summary>
         private void timer1_Tick(object sender, EventArgs e)
         {
