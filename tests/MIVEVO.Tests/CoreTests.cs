@@ -41,6 +41,13 @@ namespace MIVEVO.Tests
 			loaded.Load(file);
 			Assert.True(loaded.Equals(repository));
 			Assert.Throws<Exception>(() => new FileRepository().Save(file));
+
+			// A file under an unhashed key checks and re-encrypts under that key, not its hash.
+			string key = "0123456789abcdefghijklmn";
+			File.WriteAllBytes(file, CryptoEngine.Encrypt(new byte[] { 1, 2, 3, 250 }, key, false));
+			CryptoEngine.CheckFile(file, key, false);
+			CryptoEngine.ReencryptFile(file, key, "nmlkjihgfedcba9876543210", false);
+			Assert.Equal(new byte[] { 1, 2, 3, 250 }, CryptoEngine.Decrypt(File.ReadAllBytes(file), "nmlkjihgfedcba9876543210", false));
 		}
 
 		[Fact]

@@ -121,8 +121,8 @@ namespace MIVEVO.Encryption
 			{
 				var encryptedData = ReadFully(keystream);
 				keystream.Close();
-				encryptedData = CryptoEngine.Decrypt(encryptedData, OldKey, true);
-				encryptedData = CryptoEngine.Encrypt(encryptedData, NewKey, true);			
+				encryptedData = CryptoEngine.Decrypt(encryptedData, OldKey, useHashing);
+				encryptedData = CryptoEngine.Encrypt(encryptedData, NewKey, useHashing);			
 
 				using (var writer = new FileStream(Filename, FileMode.Create, FileAccess.Write))
 				{
@@ -139,7 +139,7 @@ namespace MIVEVO.Encryption
 			{
 				var encryptedData = ReadFully(keystream);
 				keystream.Close();
-				CryptoEngine.Check(encryptedData, aKey, true);
+				CryptoEngine.Check(encryptedData, aKey, useHashing);
 			}
 		}
 
